@@ -1,0 +1,22 @@
+using UnityEngine;
+using UniRx;
+using Invert.IOC;
+using System.Timers;
+using Invert.Common;
+
+
+/// <summary>
+/// Bomb view with no extra bindings.
+/// </summary>
+public class BombViewViewBase : BombViewBase
+{
+	public override ViewModel CreateModel()
+	{
+		return RequestViewModel(GameManager.Container.Resolve<BombController>(null, false));
+	}
+	
+	public override void Bind()
+	{
+		base.Bind();
+	}
+}

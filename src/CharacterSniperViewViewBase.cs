@@ -1,0 +1,22 @@
+using UnityEngine;
+using UniRx;
+using Invert.IOC;
+using System.Timers;
+using Invert.Common;
+
+
+/// <summary>
+/// Sniper character view with no extra bindings.
+/// </summary>
+public class CharacterSniperViewViewBase : CharacterViewBase
+{
+	public override ViewModel CreateModel()
+	{
+		return RequestViewModel(GameManager.Container.Resolve<CharacterController>(null, false));
+	}
+	
+	public override void Bind()
+	{
+		base.Bind();
+	}
+}

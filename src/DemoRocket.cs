@@ -1,0 +1,24 @@
+using System;
+using UniRx;
+using UnityEngine;
+
+public class DemoRocket : MonoBehaviour
+{
+    public GameObject Rocket;
+
+    /// <summary>
+    /// Always spawns one rocket; when RocketDouble is 1 a second one follows four seconds later.
+    /// </summary>
+    public void ButtonRocket()
+    {
+        Instantiate(Rocket);
+        if (ZombieSaveGame.InstanceUpgrade.RocketDouble == 1)
+        {
+            // The timer is not tied to this object, so the second rocket still spawns if it is
+            // destroyed first.
+            Observable.Timer(TimeSpan.FromSeconds(4)).Subscribe(l => { Instantiate(Rocket); });
+        }
+    }
+
+
+}

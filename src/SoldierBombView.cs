@@ -1,0 +1,43 @@
+using UnityEngine;
+using UniRx;
+using UnityEngine.UI;
+
+/// <summary>
+/// Bomb soldier: walks right at its Speed and explodes on first contact with an enemy.
+/// </summary>
+public class SoldierBombView : SoldierBombViewViewBase
+{
+public GameObject Explosion;
+
+public GameObject Dead;
+public Animator animator;
+public override void Start()
+{
+    base.Start();
+    if (animator == null)
+    {
+        animator = GetComponentInChildren<Animator>();
+    }
+
+}
+public override void Bind()
+{
+    base.Bind();
+    this.BindViewTrigger2DWith<EnemyView>(CollisionEventType.Enter, enemyView =>
+         {
+             // Both effects spawn at the current position before this object is destroyed.
+             Instantiate(Explosion, this.gameObject.transform.position, Quaternion.identity);
+             Instantiate(Dead, this.gameObject.transform.position, Quaternion.identity);
+             Destroy(this.gameObject);
+
+         });
+}
+
+public override void Update()
+{
+    base.Update();
+   
+    // Moves in local space, so any rotation of the object changes its path.
+    this.gameObject.transform.Translate(Vector3.right * Time.deltaTime * SoldierBomb.Speed);
+}
+}

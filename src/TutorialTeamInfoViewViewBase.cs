@@ -1,0 +1,28 @@
+using Invert.Data;
+using Invert.StateMachine;
+using UFSoft.Utils;
+using UnityEngine;
+#if UNITY_EDITOR
+using Invert.UFEditor;
+#endif
+using UnityEngine.UI;
+using System;
+[System.Serializable]
+public class TutorialTeamInfoViewViewBase : TutorialViewBase
+{
+    /// <summary>
+    /// Creates a new instance of the ViewModel that this view binds to.
+    /// </summary>
+    public override ViewModel CreateModel()
+    {
+        return RequestViewModel(GameManager.Container.Resolve<TutorialController>());
+    }
+
+	/// <summary>
+	/// Setup the bindings.
+	/// </summary>
+	public override void Bind()
+	{
+		base.Bind();
+    }
+}
