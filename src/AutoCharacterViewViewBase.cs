@@ -58,12 +58,12 @@ public class AutoCharacterViewViewBase: AutoCharacterViewBase  {
 		{
 			// The final true appears to call the handler once at bind time with the current value,
 			// so an override must cope with being called before any real change.
-			ViewBindings.BindProperty<System.Boolean>(this, global::AutoCharacter._FireRateStateProperty, FireRateStateChanged, true);
+			ViewBindings.BindProperty<System.Boolean>(this, AutoCharacter._FireRateStateProperty, FireRateStateChanged, true);
 		}
 		
 		if (_BindReloadState)
 		{
-			ViewBindings.BindProperty<System.Boolean>(this, global::AutoCharacter._ReloadStateProperty, ReloadStateChanged, true);
+			ViewBindings.BindProperty<System.Boolean>(this, AutoCharacter._ReloadStateProperty, ReloadStateChanged, true);
 		}
 		
 	}

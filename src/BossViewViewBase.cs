@@ -185,59 +185,59 @@ public class BossViewViewBase: BossViewBase  {
 		if (_BindHealth)
 		{
 			// Health is a float; the handler gets the raw value, with no clamping here.
-			ViewBindings.BindProperty<System.Single>(this, global::Boss._HealthProperty, HealthChanged, true);
+			ViewBindings.BindProperty<System.Single>(this, Boss._HealthProperty, HealthChanged, true);
 		}
 		
 		if (_BindShouldCreateEnemyWave)
 		{
 			// A flag rather than a command, so the handler also sees it being reset to false and
 			// should act only on true.
-			ViewBindings.BindProperty<System.Boolean>(this, global::Boss._ShouldCreateEnemyWaveProperty, ShouldCreateEnemyWaveChanged, true);
+			ViewBindings.BindProperty<System.Boolean>(this, Boss._ShouldCreateEnemyWaveProperty, ShouldCreateEnemyWaveChanged, true);
 		}
 		
 		if (_BindShouldCreateTombStone)
 		{
-			ViewBindings.BindProperty<System.Boolean>(this, global::Boss._ShouldCreateTombStoneProperty, ShouldCreateTombStoneChanged, true);
+			ViewBindings.BindProperty<System.Boolean>(this, Boss._ShouldCreateTombStoneProperty, ShouldCreateTombStoneChanged, true);
 		}
 		
 		if (_BindShouldMove)
 		{
-			ViewBindings.BindProperty<System.Boolean>(this, global::Boss._ShouldMoveProperty, ShouldMoveChanged, true);
+			ViewBindings.BindProperty<System.Boolean>(this, Boss._ShouldMoveProperty, ShouldMoveChanged, true);
 		}
 		
 		if (_BindNumbersMove)
 		{
 			// NumbersMove is an int counter, reported as it stands.
-			ViewBindings.BindProperty<System.Int32>(this, global::Boss._NumbersMoveProperty, NumbersMoveChanged, true);
+			ViewBindings.BindProperty<System.Int32>(this, Boss._NumbersMoveProperty, NumbersMoveChanged, true);
 		}
 		
 		if (_BindTimeStop)
 		{
-			ViewBindings.BindProperty<System.Single>(this, global::Boss._TimeStopProperty, TimeStopChanged, true);
+			ViewBindings.BindProperty<System.Single>(this, Boss._TimeStopProperty, TimeStopChanged, true);
 		}
 		
 		 	// Bind to the command.
 		if (_BindStop) {
 			// Unlike the property bindings, a command binding gives no initial call, so
 			// StopExecuted fires only on a later execution.
-			ViewBindings.BindCommandExecuted(this, global::Boss.Stop, StopExecuted);
+			ViewBindings.BindCommandExecuted(this, Boss.Stop, StopExecuted);
 		}
 		
 		if (_BindTimeTombStone)
 		{
-			ViewBindings.BindProperty<System.Single>(this, global::Boss._TimeTombStoneProperty, TimeTombStoneChanged, true);
+			ViewBindings.BindProperty<System.Single>(this, Boss._TimeTombStoneProperty, TimeTombStoneChanged, true);
 		}
 		
 		if (_BindTimeEnemyWave)
 		{
-			ViewBindings.BindProperty<System.Single>(this, global::Boss._TimeEnemyWaveProperty, TimeEnemyWaveChanged, true);
+			ViewBindings.BindProperty<System.Single>(this, Boss._TimeEnemyWaveProperty, TimeEnemyWaveChanged, true);
 		}
 		
 		if (_BindTimeBossMove)
 		{
 			// The time values are floats passed as they stand; any unit or range is set by the
 			// model.
-			ViewBindings.BindProperty<System.Single>(this, global::Boss._TimeBossMoveProperty, TimeBossMoveChanged, true);
+			ViewBindings.BindProperty<System.Single>(this, Boss._TimeBossMoveProperty, TimeBossMoveChanged, true);
 		}
 		
 	}

@@ -1,8 +1,6 @@
 using UnityEngine;
 using UniRx;
-using Invert.IOC;
 using System.Timers;
-using Invert.Common;
 
 
 /// <summary>

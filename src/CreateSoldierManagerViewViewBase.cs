@@ -1,6 +1,4 @@
 using UnityEngine;
-using Lanlalin;
-using UnityEngine.UI;
 
 /// <summary>
 /// Base view for the soldier spawning manager. It binds four unit lists, a per-lane count for each
@@ -328,28 +326,28 @@ public class CreateSoldierManagerViewViewBase : CreateSoldierManagerViewBase
 			// The counts are bound lane by lane in this order: ranged, melee, bomb, fly for lane
 			// one, then lane two, then lane three. Handlers for the same lane are registered next
 			// to each other.
-			ViewBindings.BindProperty<int>(this, CreateSoldierManager._iNumbersSoldierRangeLaneOneProperty,new System.Action<int>(iNumbersSoldierRangeLaneOneChanged), true);
+			ViewBindings.BindProperty<int>(this, CreateSoldierManager.iNumbersSoldierRangeLaneOneProperty,new System.Action<int>(iNumbersSoldierRangeLaneOneChanged), true);
 		}
 		
 		if(_BindiNumbersSoldierMeleeLaneOne)
 		{
 			// Each count arrives as an int through its own handler. Per-lane totals are not
 			// combined anywhere in this class.
-			ViewBindings.BindProperty<int>(this, CreateSoldierManager._iNumbersSoldierMeleeLaneOneProperty,new System.Action<int>(iNumbersSoldierMeleeLaneOneChanged), true);
+			ViewBindings.BindProperty<int>(this, CreateSoldierManager.iNumbersSoldierMeleeLaneOneProperty,new System.Action<int>(iNumbersSoldierMeleeLaneOneChanged), true);
 		}
 		
 		if(_BindiNumbersSoldierBombLaneOne)
 		{
 			// Bomb count for lane one. It is separate from the bomb create flag for the same lane,
 			// which is bound further down.
-			ViewBindings.BindProperty<int>(this, CreateSoldierManager._iNumbersSoldierBombLaneOneProperty,new System.Action<int>(iNumbersSoldierBombLaneOneChanged), true);
+			ViewBindings.BindProperty<int>(this, CreateSoldierManager.iNumbersSoldierBombLaneOneProperty,new System.Action<int>(iNumbersSoldierBombLaneOneChanged), true);
 		}
 		
 		if(_BindiNumbersSoldierFlyLaneOne)
 		{
 			// Fly count for lane one. An override of this handler receives only the new value, not
 			// the lane or the type.
-			ViewBindings.BindProperty<int>(this, CreateSoldierManager._iNumbersSoldierFlyLaneOneProperty,new System.Action<int>(iNumbersSoldierFlyLaneOneChanged), true);
+			ViewBindings.BindProperty<int>(this, CreateSoldierManager.iNumbersSoldierFlyLaneOneProperty,new System.Action<int>(iNumbersSoldierFlyLaneOneChanged), true);
 		}
 		
 		// The lane two ranged count uses the member names exactly as declared. Renaming the
@@ -358,49 +356,49 @@ public class CreateSoldierManagerViewViewBase : CreateSoldierManagerViewBase
 		{
 			// Handler and property names must match pairwise. Both are spelled the same way here,
 			// so keep them in step.
-			ViewBindings.BindProperty<int>(this, CreateSoldierManager._iNumbersSoliderRangeLaneTwoProperty,new System.Action<int>(iNumbersSoliderRangeLaneTwoChanged), true);
+			ViewBindings.BindProperty<int>(this, CreateSoldierManager.iNumbersSoliderRangeLaneTwoProperty,new System.Action<int>(iNumbersSoliderRangeLaneTwoChanged), true);
 		}
 		
 		if(_BindiNumbersSoldierMeleeLaneTwo)
 		{
 			// Melee count for lane two. The same pattern follows for bomb and fly.
-			ViewBindings.BindProperty<int>(this, CreateSoldierManager._iNumbersSoldierMeleeLaneTwoProperty,new System.Action<int>(iNumbersSoldierMeleeLaneTwoChanged), true);
+			ViewBindings.BindProperty<int>(this, CreateSoldierManager.iNumbersSoldierMeleeLaneTwoProperty,new System.Action<int>(iNumbersSoldierMeleeLaneTwoChanged), true);
 		}
 		
 		if(_BindiNumbersSoldierBombLaneTwo)
 		{
 			// Bomb count for lane two.
-			ViewBindings.BindProperty<int>(this, CreateSoldierManager._iNumbersSoldierBombLaneTwoProperty,new System.Action<int>(iNumbersSoldierBombLaneTwoChanged), true);
+			ViewBindings.BindProperty<int>(this, CreateSoldierManager.iNumbersSoldierBombLaneTwoProperty,new System.Action<int>(iNumbersSoldierBombLaneTwoChanged), true);
 		}
 		
 		if(_BindiNumbersSoldierFlyLaneTwo)
 		{
 			// Fly count for lane two.
-			ViewBindings.BindProperty<int>(this, CreateSoldierManager._iNumbersSoldierFlyLaneTwoProperty,new System.Action<int>(iNumbersSoldierFlyLaneTwoChanged), true);
+			ViewBindings.BindProperty<int>(this, CreateSoldierManager.iNumbersSoldierFlyLaneTwoProperty,new System.Action<int>(iNumbersSoldierFlyLaneTwoChanged), true);
 		}
 		
 		if(_BindiNumbersSoldierRangeLaneThree)
 		{
 			// Lane three counts start here, again in the order ranged, melee, bomb, fly.
-			ViewBindings.BindProperty<int>(this, CreateSoldierManager._iNumbersSoldierRangeLaneThreeProperty,new System.Action<int>(iNumbersSoldierRangeLaneThreeChanged), true);
+			ViewBindings.BindProperty<int>(this, CreateSoldierManager.iNumbersSoldierRangeLaneThreeProperty,new System.Action<int>(iNumbersSoldierRangeLaneThreeChanged), true);
 		}
 		
 		if(_BindiNumbersSoldierMeleeLaneThree)
 		{
 			// Melee count for lane three.
-			ViewBindings.BindProperty<int>(this, CreateSoldierManager._iNumbersSoldierMeleeLaneThreeProperty,new System.Action<int>(iNumbersSoldierMeleeLaneThreeChanged), true);
+			ViewBindings.BindProperty<int>(this, CreateSoldierManager.iNumbersSoldierMeleeLaneThreeProperty,new System.Action<int>(iNumbersSoldierMeleeLaneThreeChanged), true);
 		}
 		
 		if(_BindiNumbersSoldierBombLaneThree)
 		{
 			// Bomb count for lane three.
-			ViewBindings.BindProperty<int>(this, CreateSoldierManager._iNumbersSoldierBombLaneThreeProperty,new System.Action<int>(iNumbersSoldierBombLaneThreeChanged), true);
+			ViewBindings.BindProperty<int>(this, CreateSoldierManager.iNumbersSoldierBombLaneThreeProperty,new System.Action<int>(iNumbersSoldierBombLaneThreeChanged), true);
 		}
 		
 		if(_BindiNumbersSoldierFlyLaneThree)
 		{
 			// Fly count for lane three. This is the last int binding; the create flags follow.
-			ViewBindings.BindProperty<int>(this, CreateSoldierManager._iNumbersSoldierFlyLaneThreeProperty,new System.Action<int>(iNumbersSoldierFlyLaneThreeChanged), true);
+			ViewBindings.BindProperty<int>(this, CreateSoldierManager.iNumbersSoldierFlyLaneThreeProperty,new System.Action<int>(iNumbersSoldierFlyLaneThreeChanged), true);
 		}
 		
 		// The create flags follow the same lane and type order as the counts. Each is a bool
@@ -409,74 +407,74 @@ public class CreateSoldierManagerViewViewBase : CreateSoldierManagerViewBase
 		{
 			// Overriding this handler is where a subclass reacts to a spawn request for a ranged
 			// unit in lane one.
-			ViewBindings.BindProperty<bool>(this, CreateSoldierManager._bShouldCreateSoldierRangeLaneOneProperty,new System.Action<bool>(bShouldCreateSoldierRangeLaneOneChanged), true);
+			ViewBindings.BindProperty<bool>(this, CreateSoldierManager.bShouldCreateSoldierRangeLaneOneProperty,new System.Action<bool>(bShouldCreateSoldierRangeLaneOneChanged), true);
 		}
 		
 		if(_BindbShouldCreateSoldierMeleeLaneOne)
 		{
 			// Spawn request flag for melee units in lane one.
-			ViewBindings.BindProperty<bool>(this, CreateSoldierManager._bShouldCreateSoldierMeleeLaneOneProperty,new System.Action<bool>(bShouldCreateSoldierMeleeLaneOneChanged), true);
+			ViewBindings.BindProperty<bool>(this, CreateSoldierManager.bShouldCreateSoldierMeleeLaneOneProperty,new System.Action<bool>(bShouldCreateSoldierMeleeLaneOneChanged), true);
 		}
 		
 		if(_BindbShouldCreateSoldierBombLaneOne)
 		{
 			// Spawn request flag for bomb units in lane one.
-			ViewBindings.BindProperty<bool>(this, CreateSoldierManager._bShouldCreateSoldierBombLaneOneProperty,new System.Action<bool>(bShouldCreateSoldierBombLaneOneChanged), true);
+			ViewBindings.BindProperty<bool>(this, CreateSoldierManager.bShouldCreateSoldierBombLaneOneProperty,new System.Action<bool>(bShouldCreateSoldierBombLaneOneChanged), true);
 		}
 		
 		if(_BindbShouldCreateSoldierFlyLaneOne)
 		{
 			// Spawn request flag for flying units in lane one.
-			ViewBindings.BindProperty<bool>(this, CreateSoldierManager._bShouldCreateSoldierFlyLaneOneProperty,new System.Action<bool>(bShouldCreateSoldierFlyLaneOneChanged), true);
+			ViewBindings.BindProperty<bool>(this, CreateSoldierManager.bShouldCreateSoldierFlyLaneOneProperty,new System.Action<bool>(bShouldCreateSoldierFlyLaneOneChanged), true);
 		}
 		
 		if(_BindbShouldCreateSoldierRangeLaneTwo)
 		{
 			// Spawn request flag for ranged units in lane two.
-			ViewBindings.BindProperty<bool>(this, CreateSoldierManager._bShouldCreateSoldierRangeLaneTwoProperty,new System.Action<bool>(bShouldCreateSoldierRangeLaneTwoChanged), true);
+			ViewBindings.BindProperty<bool>(this, CreateSoldierManager.bShouldCreateSoldierRangeLaneTwoProperty,new System.Action<bool>(bShouldCreateSoldierRangeLaneTwoChanged), true);
 		}
 		
 		if(_BindbShouldCreateSoldierMeleeLaneTwo)
 		{
 			// Spawn request flag for melee units in lane two.
-			ViewBindings.BindProperty<bool>(this, CreateSoldierManager._bShouldCreateSoldierMeleeLaneTwoProperty,new System.Action<bool>(bShouldCreateSoldierMeleeLaneTwoChanged), true);
+			ViewBindings.BindProperty<bool>(this, CreateSoldierManager.bShouldCreateSoldierMeleeLaneTwoProperty,new System.Action<bool>(bShouldCreateSoldierMeleeLaneTwoChanged), true);
 		}
 		
 		if(_BindbShouldCreateSoldierBombLaneTwo)
 		{
 			// Spawn request flag for bomb units in lane two.
-			ViewBindings.BindProperty<bool>(this, CreateSoldierManager._bShouldCreateSoldierBombLaneTwoProperty,new System.Action<bool>(bShouldCreateSoldierBombLaneTwoChanged), true);
+			ViewBindings.BindProperty<bool>(this, CreateSoldierManager.bShouldCreateSoldierBombLaneTwoProperty,new System.Action<bool>(bShouldCreateSoldierBombLaneTwoChanged), true);
 		}
 		
 		if(_BindbShouldCreateSoldierFlyLaneTwo)
 		{
 			// Spawn request flag for flying units in lane two.
-			ViewBindings.BindProperty<bool>(this, CreateSoldierManager._bShouldCreateSoldierFlyLaneTwoProperty,new System.Action<bool>(bShouldCreateSoldierFlyLaneTwoChanged), true);
+			ViewBindings.BindProperty<bool>(this, CreateSoldierManager.bShouldCreateSoldierFlyLaneTwoProperty,new System.Action<bool>(bShouldCreateSoldierFlyLaneTwoChanged), true);
 		}
 		
 		if(_BindbShouldCreateSoldierRangeLaneThree)
 		{
 			// Spawn request flag for ranged units in lane three.
-			ViewBindings.BindProperty<bool>(this, CreateSoldierManager._bShouldCreateSoldierRangeLaneThreeProperty,new System.Action<bool>(bShouldCreateSoldierRangeLaneThreeChanged), true);
+			ViewBindings.BindProperty<bool>(this, CreateSoldierManager.bShouldCreateSoldierRangeLaneThreeProperty,new System.Action<bool>(bShouldCreateSoldierRangeLaneThreeChanged), true);
 		}
 		
 		if(_BindbShouldCreateSoldierMeleeLaneThree)
 		{
 			// Spawn request flag for melee units in lane three.
-			ViewBindings.BindProperty<bool>(this, CreateSoldierManager._bShouldCreateSoldierMeleeLaneThreeProperty,new System.Action<bool>(bShouldCreateSoldierMeleeLaneThreeChanged), true);
+			ViewBindings.BindProperty<bool>(this, CreateSoldierManager.bShouldCreateSoldierMeleeLaneThreeProperty,new System.Action<bool>(bShouldCreateSoldierMeleeLaneThreeChanged), true);
 		}
 		
 		if(_BindbShouldCreateSoldierBombLaneThree)
 		{
 			// Spawn request flag for bomb units in lane three.
-			ViewBindings.BindProperty<bool>(this, CreateSoldierManager._bShouldCreateSoldierBombLaneThreeProperty,new System.Action<bool>(bShouldCreateSoldierBombLaneThreeChanged), true);
+			ViewBindings.BindProperty<bool>(this, CreateSoldierManager.bShouldCreateSoldierBombLaneThreeProperty,new System.Action<bool>(bShouldCreateSoldierBombLaneThreeChanged), true);
 		}
 		
 		if(_BindbShouldCreateSoldierFlyLaneThree)
 		{
 			// Spawn request flag for flying units in lane three. After this, the unit lists are
 			// bound.
-			ViewBindings.BindProperty<bool>(this, CreateSoldierManager._bShouldCreateSoldierFlyLaneThreeProperty,new System.Action<bool>(bShouldCreateSoldierFlyLaneThreeChanged), true);
+			ViewBindings.BindProperty<bool>(this, CreateSoldierManager.bShouldCreateSoldierFlyLaneThreeProperty,new System.Action<bool>(bShouldCreateSoldierFlyLaneThreeChanged), true);
 		}
 		
 		// The unit list bindings come last, after every count and flag handler has been
@@ -486,27 +484,27 @@ public class CreateSoldierManagerViewViewBase : CreateSoldierManagerViewBase
 			// The factory casts with "as", so an item of the wrong type reaches
 			// CreateSoldierRangeView as null. The views are placed under _SoldierRangeContainer,
 			// and _SoldierRangeSceneFirst is passed through unchanged.
-			ViewBindings.BindToViewCollection<SoldierRangeViewModel>(this, CreateSoldierManager._SoldierRangeProperty, (ViewModel viewModel) => { return CreateSoldierRangeView(viewModel as SoldierRangeViewModel); }, SoldierRangeAdded, SoldierRangeRemoved, _SoldierRangeContainer, _SoldierRangeSceneFirst);
+			ViewBindings.BindToViewCollection<SoldierRangeViewModel>(this, CreateSoldierManager.SoldierRange, (ViewModel viewModel) => { return CreateSoldierRangeView(viewModel as SoldierRangeViewModel); }, SoldierRangeAdded, SoldierRangeRemoved, _SoldierRangeContainer, _SoldierRangeSceneFirst);
 		}
 		
 		if(_BindSoldierMelee)
 		{
 			// Melee unit views are created the same way, under _SoldierMeleeContainer.
-			ViewBindings.BindToViewCollection<SoldierMeleeViewModel>(this, CreateSoldierManager._SoldierMeleeProperty, (ViewModel viewModel) => { return CreateSoldierMeleeView(viewModel as SoldierMeleeViewModel); }, SoldierMeleeAdded, SoldierMeleeRemoved, _SoldierMeleeContainer, _SoldierMeleeSceneFirst);
+			ViewBindings.BindToViewCollection<SoldierMeleeViewModel>(this, CreateSoldierManager.SoldierMelee, (ViewModel viewModel) => { return CreateSoldierMeleeView(viewModel as SoldierMeleeViewModel); }, SoldierMeleeAdded, SoldierMeleeRemoved, _SoldierMeleeContainer, _SoldierMeleeSceneFirst);
 		}
 		
 		if(_BindSoldierBomb)
 		{
 			// Bomb unit views are created under _SoldierBombContainer through
 			// CreateSoldierBombView.
-			ViewBindings.BindToViewCollection<SoldierBombViewModel>(this, CreateSoldierManager._SoldierBombProperty, (ViewModel viewModel) => { return CreateSoldierBombView(viewModel as SoldierBombViewModel); }, SoldierBombAdded, SoldierBombRemoved, _SoldierBombContainer, _SoldierBombSceneFirst);
+			ViewBindings.BindToViewCollection<SoldierBombViewModel>(this, CreateSoldierManager.SoldierBomb, (ViewModel viewModel) => { return CreateSoldierBombView(viewModel as SoldierBombViewModel); }, SoldierBombAdded, SoldierBombRemoved, _SoldierBombContainer, _SoldierBombSceneFirst);
 		}
 		
 		if(_BindSoldierFly)
 		{
 			// Flying unit views are created under _SoldierFlyContainer. There is no list binding
 			// for the flying gun in this manager.
-			ViewBindings.BindToViewCollection<SoldierFlyViewModel>(this, CreateSoldierManager._SoldierFlyProperty, (ViewModel viewModel) => { return CreateSoldierFlyView(viewModel as SoldierFlyViewModel); }, SoldierFlyAdded, SoldierFlyRemoved, _SoldierFlyContainer, _SoldierFlySceneFirst);
+			ViewBindings.BindToViewCollection<SoldierFlyViewModel>(this, CreateSoldierManager.SoldierFly, (ViewModel viewModel) => { return CreateSoldierFlyView(viewModel as SoldierFlyViewModel); }, SoldierFlyAdded, SoldierFlyRemoved, _SoldierFlyContainer, _SoldierFlySceneFirst);
 		}
 		
 	}

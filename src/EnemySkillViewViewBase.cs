@@ -37,7 +37,7 @@ public class EnemySkillViewViewBase: EnemySkillViewBase  {
 		if (_BindSkillState)
 		{
 			// Also called once at bind with the current state, so the handler must be idempotent.
-			ViewBindings.BindProperty<System.Boolean>(this, global::EnemySkill._SkillStateProperty, SkillStateChanged, true);
+			ViewBindings.BindProperty<System.Boolean>(this, EnemySkill._SkillStateProperty, SkillStateChanged, true);
 		}
 		
 	}

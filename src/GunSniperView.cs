@@ -29,15 +29,6 @@ public class GunSniperView : GunSniperViewViewBase
         ExecuteUpdateClip(ZombieGameConfig.Instance.PurpleClip);
         ExecuteUpdateFirerate(ZombieGameConfig.Instance.PurpleFirerate);
         ExecuteUpdateTImeReload(ZombieGameConfig.Instance.PurpleRedloadTime);
-        // Reload upgrades are applied in two loops, so each level cuts the reload time twice by
-        // compounding.
-        if (ZombieSaveGame.InstanceTeamInfo.PurpleReload >= 1)
-        {
-            for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.PurpleReload; i++)
-            {
-                ExecuteUpdateTImeReload(Gun.TimeReload * ZombieGameConfig.Instance.ValuePurpleReloadTimeUpgrade / 100 *-1);
-            }
-        }
         if (ZombieSaveGame.InstanceTeamInfo.PurpleClip >= 1)
         {
             for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.PurpleClip; i++)

@@ -1,9 +1,7 @@
 using UnityEngine;
 using System;
 using UniRx;
-using Invert.IOC;
 using System.Timers;
-using Invert.Common;
 
 
 /// <summary>

@@ -354,4 +354,12 @@ public abstract class CreateSoldierManagerViewModelBase : ViewModel {
     protected abstract void SoldierBombCollectionChanged(NotifyCollectionChangedEventArgs args);
 
     protected abstract void SoldierFlyCollectionChanged(NotifyCollectionChangedEventArgs args);
+
+    public override void Bind() {
+        base.Bind();
+        _SoldierRangeProperty.CollectionChanged += SoldierRangeCollectionChanged;
+        _SoldierMeleeProperty.CollectionChanged += SoldierMeleeCollectionChanged;
+        _SoldierBombProperty.CollectionChanged += SoldierBombCollectionChanged;
+        _SoldierFlyProperty.CollectionChanged += SoldierFlyCollectionChanged;
+    }
 }

@@ -65,19 +65,19 @@ public class PlaySystemLevelManagerViewViewBase: PlaySystemLevelManagerViewBase 
 		{
 			// Called at bind time as well, so a true value already present triggers the handler
 			// immediately.
-			ViewBindings.BindProperty<System.Boolean>(this, global::PlaySystemLevelManager._TimePassLevelStateProperty, TimePassLevelStateChanged, true);
+			ViewBindings.BindProperty<System.Boolean>(this, PlaySystemLevelManager._TimePassLevelStateProperty, TimePassLevelStateChanged, true);
 		}
 		
 		 	// Bind to the command.
 		if (_BindNotPassLevel) {
 			// Failing and passing the level are separate commands; override each handler
 			// independently.
-			ViewBindings.BindCommandExecuted(this, global::PlaySystemLevelManager.NotPassLevel, NotPassLevelExecuted);
+			ViewBindings.BindCommandExecuted(this, PlaySystemLevelManager.NotPassLevel, NotPassLevelExecuted);
 		}
 		
 		 	// Bind to the command.
 		if (_BindPassLevel) {
-			ViewBindings.BindCommandExecuted(this, global::PlaySystemLevelManager.PassLevel, PassLevelExecuted);
+			ViewBindings.BindCommandExecuted(this, PlaySystemLevelManager.PassLevel, PassLevelExecuted);
 		}
 		
 	}

@@ -4,9 +4,6 @@
 
 using System;
 using UnityEngine;
-using ZenMvvm;
-using ZenMvvm.ViewModel;
-using UnityFoundation.Code;
 
 
 [DiagramInfoAttribute("ZombieRising")]

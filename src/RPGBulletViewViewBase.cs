@@ -1,11 +1,7 @@
-using Invert.Data;
 using Invert.StateMachine;
-using UFSoft.Utils;
 using UnityEngine;
 #if UNITY_EDITOR
-using Invert.UFEditor;
 #endif
-using UnityEngine.UI;
 using System;
 [System.Serializable]
 public class RPGBulletViewViewBase : RPGBulletViewBase

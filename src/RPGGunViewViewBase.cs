@@ -124,19 +124,19 @@ public class RPGGunViewViewBase: RPGGunViewBase  {
 		
 		if (_BindFireState)
 		{
-			ViewBindings.BindProperty<System.Boolean>(this, global::RPGGun._FireStateProperty, FireStateChanged, true);
+			ViewBindings.BindProperty<System.Boolean>(this, RPGGun._FireStateProperty, FireStateChanged, true);
 		}
 		
 		if (_BindBulletsRemaining)
 		{
 			// The int handler receives the remaining bullet count as it stands, including the
 			// first call made at bind time.
-			ViewBindings.BindProperty<System.Int32>(this, global::RPGGun._BulletsRemainingProperty, BulletsRemainingChanged, true);
+			ViewBindings.BindProperty<System.Int32>(this, RPGGun._BulletsRemainingProperty, BulletsRemainingChanged, true);
 		}
 		
 		if (_BindReloadState)
 		{
-			ViewBindings.BindProperty<System.Boolean>(this, global::RPGGun._ReloadStateProperty, ReloadStateChanged, true);
+			ViewBindings.BindProperty<System.Boolean>(this, RPGGun._ReloadStateProperty, ReloadStateChanged, true);
 		}
 		
 	}

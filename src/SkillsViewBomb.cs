@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UniRx;
-using UnityEngine.UI;
 
 /// <summary>
 /// Bomb skill button: locks itself and drains its fill sprite for the cooldown after each drag

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UniRx;
-using UnityEngine.UI;
 
 /// <summary>
 /// Rocket skill button: counts prize progress and runs the same millisecond cooldown and fill drain

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UniRx;
-using UnityEngine.UI;
 
 /// <summary>
 /// Bomb soldier: walks right at its Speed and explodes on first contact with an enemy.

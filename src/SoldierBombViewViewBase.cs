@@ -1,6 +1,4 @@
 using UnityEngine;
-using Lanlalin;
-using UnityEngine.UI;
 
 /// <summary>
 /// Base view for a bomb soldier. It declares no bindable members, so only the base class bindings

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UniRx;
-using UnityEngine.UI;
 
 /// <summary>
 /// Explosion from a homing bullet: deals a fixed 50 damage to each enemy that enters it within its

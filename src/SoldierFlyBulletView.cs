@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UniRx;
-using UnityEngine.UI;
 
 /// <summary>
 /// Homing bullet that steers toward FollowPoint and explodes when it reaches it or when the target

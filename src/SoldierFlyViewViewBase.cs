@@ -1,6 +1,4 @@
 using UnityEngine;
-using Lanlalin;
-using UnityEngine.UI;
 
 /// <summary>
 /// Base view for a flying soldier. It binds only health, so its speed and attack state never reach

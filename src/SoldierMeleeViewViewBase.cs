@@ -1,6 +1,4 @@
 using UnityEngine;
-using Lanlalin;
-using UnityEngine.UI;
 
 /// <summary>
 /// Base view for a melee soldier. Unlike the ranged view it has no attack command; whether to

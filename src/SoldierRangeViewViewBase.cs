@@ -1,6 +1,4 @@
 using UnityEngine;
-using Lanlalin;
-using UnityEngine.UI;
 
 /// <summary>
 /// Base view for a ranged soldier. Each bind flag is read once, when Bind runs, so changing a flag

@@ -84,7 +84,7 @@ public class SpawnWaveViewViewBase: SpawnWaveViewBase  {
 		
 		if (_BindShouldCreateEnemy)
 		{
-			ViewBindings.BindProperty<System.Boolean>(this, global::SpawnWave._ShouldCreateEnemyProperty, ShouldCreateEnemyChanged, true);
+			ViewBindings.BindProperty<System.Boolean>(this, SpawnWave._ShouldCreateEnemyProperty, ShouldCreateEnemyChanged, true);
 		}
 		
 	}

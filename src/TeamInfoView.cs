@@ -1,6 +1,4 @@
 using System ;
-using Invert.Common;
-using Invert.Common.UI;
 using Invert.StateMachine;
 using UnityEngine;
 using UniRx;

@@ -96,13 +96,13 @@ public class TombStoneViewViewBase: TombStoneViewBase  {
 		
 		if (_BindShouldCreateEnemy)
 		{
-			ViewBindings.BindProperty<System.Boolean>(this, global::TombStone._ShouldCreateEnemyProperty, ShouldCreateEnemyChanged, true);
+			ViewBindings.BindProperty<System.Boolean>(this, TombStone._ShouldCreateEnemyProperty, ShouldCreateEnemyChanged, true);
 		}
 		
 		if (_BindHealth)
 		{
 			// Tombstone health as a float, with the current value delivered once at bind time.
-			ViewBindings.BindProperty<System.Single>(this, global::TombStone._HealthProperty, HealthChanged, true);
+			ViewBindings.BindProperty<System.Single>(this, TombStone._HealthProperty, HealthChanged, true);
 		}
 		
 	}

@@ -1,0 +1,10 @@
+/// <summary>
+/// A range soldier's bullet; its health and damage are those of DamageadbleViewModel.
+/// </summary>
+[DiagramInfo("ZombieRising")]
+public class SoldierRangeBulletViewModel : DamageadbleViewModel
+{
+    public SoldierRangeBulletViewModel(SoldierRangeBulletControllerBase controller, bool initialize = true) : base(controller, initialize) { }
+
+    public SoldierRangeBulletViewModel() { }
+}

@@ -1,0 +1,158 @@
+// Stand-in for the Unity engine (UnityEngine): Behaviour, MonoBehaviour, coroutines and Invoke.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine;
+
+public class Behaviour : Component
+{
+    bool on = true;
+    internal bool engineAwoken, engineStarted, engineLive; // live: OnEnable called and no OnDisable since
+
+    /// <summary>Enabling or disabling calls OnEnable / OnDisable (when the object is active).</summary>
+    public bool enabled { get => on; set { if (on == value) return; on = value; EngineSync(); } }
+
+    internal virtual void EngineReset() { engineAwoken = engineStarted = engineLive = false; }
+
+    /// <summary>Brings the lifecycle in line with the state: Awake once active, OnEnable/OnDisable on change.</summary>
+    internal void EngineSync()
+    {
+        if (engineDead || Engine.building > 0) return;
+        if (!engineAwoken && gameObject.activeInHierarchy)
+        {
+            engineAwoken = true;
+            Engine.Call(this, "Awake");
+        }
+        bool want = !engineDead && on && engineAwoken && gameObject.activeInHierarchy;
+        if (want == engineLive) return;
+        engineLive = want;
+        Engine.Call(this, want ? "OnEnable" : "OnDisable");
+    }
+}
+
+/// <summary>Game scripts. Messages (Awake, Start, Update, ...) are found by name through reflection.</summary>
+public class MonoBehaviour : Behaviour
+{
+    internal List<Coroutine> engineRoutines = new List<Coroutine>();
+    internal List<Invocation> engineInvokes = new List<Invocation>();
+
+    internal override void EngineReset()
+    {
+        base.EngineReset();
+        engineRoutines = new List<Coroutine>();
+        engineInvokes = new List<Invocation>();
+    }
+
+    /// <summary>Runs the routine to its first yield now; it continues in the frame loop.</summary>
+    public Coroutine StartCoroutine(IEnumerator routine)
+    {
+        if (!gameObject.activeInHierarchy)
+        {
+            Debug.LogError($"Coroutine couldn't be started because the game object '{name}' is inactive!");
+            return null;
+        }
+        var c = new Coroutine(this, routine);
+        engineRoutines.Add(c);
+        c.Step();
+        return c;
+    }
+
+    public Coroutine StartCoroutine(string methodName)
+    {
+        var m = Engine.Method(GetType(), methodName, 0);
+        if (m == null) { Debug.LogError($"Coroutine '{methodName}' couldn't be started!"); return null; }
+        var c = StartCoroutine((IEnumerator)m.Invoke(this, null));
+        if (c != null) c.method = methodName;
+        return c;
+    }
+
+    public void StopCoroutine(Coroutine routine) => Stop(c => c == routine);
+    public void StopCoroutine(IEnumerator routine) => Stop(c => c.Root == routine);
+    public void StopCoroutine(string methodName) => Stop(c => c.method == methodName);
+    public void StopAllCoroutines() => Stop(c => true);
+    void Stop(System.Func<Coroutine, bool> which)
+    {
+        foreach (var c in engineRoutines.Where(which).ToList()) { c.done = true; engineRoutines.Remove(c); }
+    }
+
+    /// <summary>Calls the named method after time seconds of scaled time.</summary>
+    public void Invoke(string methodName, float time) => engineInvokes.Add(new Invocation(methodName, Time.Now + time, 0));
+    public void InvokeRepeating(string methodName, float time, float repeatRate) => engineInvokes.Add(new Invocation(methodName, Time.Now + time, repeatRate));
+    public void CancelInvoke() => engineInvokes.Clear();
+    public void CancelInvoke(string methodName) => engineInvokes.RemoveAll(i => i.method == methodName);
+
+    /// <summary>Frame loop: resumes coroutines whose wait is over, runs due invokes.</summary>
+    internal void EngineRunTimers()
+    {
+        foreach (var c in engineRoutines.ToArray())
+        {
+            if (engineDead || !gameObject.activeInHierarchy) return;
+            if (!c.done && c.Ready) c.Step();
+            if (c.done) engineRoutines.Remove(c);
+        }
+        foreach (var i in engineInvokes.ToArray())
+        {
+            if (engineDead) return;
+            if (!engineInvokes.Contains(i) || Time.Now + 1e-5 < i.at) continue;
+            if (i.repeat > 0) i.at += i.repeat; else engineInvokes.Remove(i);
+            Engine.Call(this, i.method);
+        }
+    }
+
+    internal void EngineStopRoutines() { foreach (var c in engineRoutines) c.done = true; engineRoutines.Clear(); }
+}
+
+internal class Invocation
+{
+    public readonly string method;
+    public double at;
+    public readonly float repeat;
+    public Invocation(string method, double at, float repeat) { this.method = method; this.at = at; this.repeat = repeat; }
+}
+
+public class WaitForSeconds
+{
+    internal readonly float seconds;
+    public WaitForSeconds(float seconds) { this.seconds = seconds; }
+}
+
+/// <summary>A running routine: a stack of nested IEnumerators and what the top one waits for.</summary>
+public sealed class Coroutine
+{
+    readonly MonoBehaviour owner;
+    readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+    internal readonly IEnumerator Root;
+    internal string method;
+    internal bool done;
+    int afterFrame;
+    double until;
+    Coroutine waitFor;
+
+    internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; Root = routine; stack.Push(routine); }
+
+    internal bool Ready => waitFor != null ? waitFor.done : Engine.frameCount > afterFrame && Time.Now + 1e-5 >= until;
+
+    internal void Step()
+    {
+        waitFor = null;
+        while (!done)
+        {
+            bool more;
+            try { more = stack.Peek().MoveNext(); }
+            catch (System.Exception e) { Engine.Report(owner, "coroutine", e); done = true; return; }
+            if (!more)
+            {
+                stack.Pop();
+                if (stack.Count == 0) done = true;
+                continue;
+            }
+            object y = stack.Peek().Current;
+            if (y is IEnumerator nested) { stack.Push(nested); continue; }
+            afterFrame = Engine.frameCount;
+            until = y is WaitForSeconds w ? Time.Now + w.seconds : 0;
+            waitFor = y as Coroutine;
+            return;
+        }
+    }
+}
