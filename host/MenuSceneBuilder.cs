@@ -31,18 +31,25 @@ public static partial class MenuSceneBuilder
         }
         menu.QuitScreen.SetActive(false);
         menu.goAbout.SetActive(false);
+        menu.backgroundCollider.enabled = menu.ColliderPopupLevel.enabled = false;
+        menu.TPDoor.to = new Vector3(0, 5, 0);
 
         var map = Add<MapMenuView>("MapMenu", menu.MapScreen.transform);
         BuildPanels(map, ui);
-        Fill(map, ("_TweenPosition", 4), ("UpgradeTweenPosition", 4));
+        Fill(map, ("_TweenPosition", 4), ("UpgradeTweenPosition", 4)).backgroundCollider.enabled = false;
 
         var escape = Add<EscapeToQuit>("EscapeToQuit", ui);
         escape.MainMenuView = menu.gameObject;
         escape.MapScreen = menu.MapScreen;
 
         var settings = menu.goSetting.transform;
-        Fill(Add<SoundAndMusicVolumeChange>("SoundSettings", settings));
-        Fill(Add<SoundandMusicButtonCotroller>("SoundButtons", settings));
+        var sound = Fill(Add<SoundAndMusicVolumeChange>("SoundSettings", settings));
+        sound.MusicSlider.onChange.Add(new EventDelegate(sound, "MusicChange"));
+        sound.SoundSlider.onChange.Add(new EventDelegate(sound, "SoundChange"));
+        var buttons = Fill(Add<SoundandMusicButtonCotroller>("SoundButtons", settings));
+        buttons.MusicBtn.spriteName = "Play_music";
+        buttons.SoundBtn.spriteName = "Play_volumes";
+        buttons.BgMusicBtn.spriteName = buttons.BgSoundBtn.spriteName = "Play_buttonOn";
         Add<VolumeValueStoring>("VolumeValueStoring", ui);
         Add<MusicMenuPlay>("MusicMenuPlay", ui);
 
@@ -59,7 +66,7 @@ public static partial class Prefabs
 {
     static partial void RegisterMenu()
     {
-        Engine.CreatePrefab("Tutorial", go => { });
+        Engine.CreatePrefab("Tutorial", go => go.AddComponent<TutorialViewViewBase>());
         Engine.CreatePrefab("TeamInfoTutorial", go => { });
         Engine.CreatePrefab("UpgradeTutorial", go => { });
         Engine.CreatePrefab("EffectDailyMoney", go => SceneKit.Add<UILabel>("Label", go.transform));

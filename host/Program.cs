@@ -67,7 +67,10 @@ public static class GameHost
             Engine.Frame();
             return "";
         }
-        return "no method " + target + "\n";
+        if (args.Length > 0) return "no method " + target + "\n";
+        go.SendMessage(method); // the UI kit's own click message, e.g. OnClick on a UIButton
+        Engine.Frame();
+        return "";
     }
 
     // The pointer lets go of a dragged item over world point (x, y).
@@ -84,8 +87,8 @@ public static class GameHost
 
     public static string Show()
     {
-        var sb = new StringBuilder();
-        foreach (var label in UnityEngine.Object.FindObjectsOfType<UILabel>().Where(l => l.gameObject.activeInHierarchy && !string.IsNullOrEmpty(l.text)))
+        var sb = new StringBuilder("scene: " + Engine.CurrentScene + "\n");
+        foreach (var label in UnityEngine.Object.FindObjectsOfType<UILabel>().Where(l => l.gameObject.activeInHierarchy && l.transform.lossyScale.x != 0 && !string.IsNullOrEmpty(l.text)))
         {
             var parent = label.transform.parent;
             sb.Append(parent == null ? "" : parent.name + "/").Append(label.name).Append(": ").Append(label.text).Append('\n');

@@ -14,9 +14,7 @@ public class DemoRocket : MonoBehaviour
         Instantiate(Rocket);
         if (ZombieSaveGame.InstanceUpgrade.RocketDouble == 1)
         {
-            // The timer is not tied to this object, so the second rocket still spawns if it is
-            // destroyed first.
-            Observable.Timer(TimeSpan.FromSeconds(4)).Subscribe(l => { Instantiate(Rocket); });
+            Observable.Timer(TimeSpan.FromSeconds(4)).Subscribe(l => { Instantiate(Rocket); }).DisposeWith(gameObject);
         }
     }
 

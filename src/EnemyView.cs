@@ -22,6 +22,8 @@ public class EnemyView : EnemyViewViewBase
     /// movement during a stop.
     /// </summary>
     private bool stopState;
+    /// <summary>Set at the first health below zero, so hits landing in the same frame pay once.</summary>
+    private bool isDead;
     protected Animator animator;
     // Animation chết
     public GameObject ActionDead;
@@ -119,20 +121,21 @@ public class EnemyView : EnemyViewViewBase
         base.Awake();
         animator = gameObject.GetComponent<Animator>();
         // Pig upgrades read from the save; each adds a percentage of the current value, e.g.
-        // _Speed 2 and a 50 upgrade value add 1.
+        // _Speed 2 and a 50 upgrade value add 1. Awake runs before the view gets its model, so the
+        // seeds are raised (the model copies them; walking, the clamp and the bonus read them).
         if (__id == 100)//pig
         {
             if (ZombieSaveGame.InstanceUpgrade.Sprint == 1)
             {
-                ExecuteSpeedChange(_Speed * (float)(ZombieGameConfig.Instance.ValueSprintUpgrade) / 100);
+                _Speed += _Speed * (float)(ZombieGameConfig.Instance.ValueSprintUpgrade) / 100;
             }
             if (ZombieSaveGame.InstanceUpgrade.Vanguard == 1)
             {
-                ExecuteHealthChange(_Health * ZombieGameConfig.Instance.ValueVanguardUpgrade / 100);
+                _Health += _Health * ZombieGameConfig.Instance.ValueVanguardUpgrade / 100;
             }
             if (ZombieSaveGame.InstanceUpgrade.Captain == 1)
             {
-                ExecuteMoneyChange((int)(_Money * ZombieGameConfig.Instance.ValueCaptainUpgrade / 100));
+                _Money += (int)(_Money * ZombieGameConfig.Instance.ValueCaptainUpgrade / 100);
             }
         }
     }
@@ -161,8 +164,9 @@ public class EnemyView : EnemyViewViewBase
         ChangeColorSprite();
         // Health below zero is death: pay out, count prizes, destroy and show the death effect and
         // gold text.
-        if (value < 0)
+        if (value < 0 && !isDead)
         {
+            isDead = true;
             ZombieExtentionSingleton.Instance.MoneyForBuySoldier += _MoneyForBuySoldier;
             // The upgrade percentage is cast to int after dividing by 100, so values under 100 add
             // nothing; e.g. MoneyDrop 5, amount 2 and value 200 give 5 + 5*2*2 = 25.
@@ -245,19 +249,19 @@ public class EnemyView : EnemyViewViewBase
         base.ShouldAttackChanged(value);
         // Each attack signal deals 10 damage to the earliest soldier of that type still in
         // contact.
-        if (lSoldierRangeView.Count != 0)
+        if (value && lSoldierRangeView.Count != 0)
             lSoldierRangeView[0].ExecuteApplyDamage(10);
     }
     public override void ShouldAttackMeleeChanged(bool value)
     {
         base.ShouldAttackMeleeChanged(value);
-        if (lSoldierMeleeView.Count != 0)
+        if (value && lSoldierMeleeView.Count != 0)
             lSoldierMeleeView[0].ExecuteApplyDamage(10);
     }
     public override void ShouldAttackSoldierFlyChanged(bool value)
     {
         base.ShouldAttackSoldierFlyChanged(value);
-        if (lSoldierFlyView.Count != 0)
+        if (value && lSoldierFlyView.Count != 0)
             lSoldierFlyView[0].ExecuteApplyDamage(10);
     }
     public override void ShouldAttackTowerChanged(bool value)

@@ -15,11 +15,11 @@ public class EscapeToQuit : MonoBehaviour
 	void Update ()
     {
         // With the map hidden Escape quits; with it shown, Escape goes back to the menu.
-        if(Input.GetKey(KeyCode.Escape) && MapScreen.activeSelf == false)
+        if(Input.GetKey(KeyCode.Escape) && MapScreen.transform.localScale.x == 0)
         {
             MainMenuView.SendMessage("ButtonQuit");
         }
-        else if (Input.GetKey(KeyCode.Escape) && MapScreen.activeSelf == true)
+        else if (Input.GetKey(KeyCode.Escape) && MapScreen.transform.localScale.x != 0)
         {
             MainMenuView.SendMessage("ButtonMenu");
         }

@@ -106,8 +106,10 @@ public class MainMenuView : MainMenuViewViewBase
     {
         StartScreen.transform.localScale = Vector3.zero;
         MapScreen.transform.localScale = new Vector3(1,1,1);
+        ZombieSaveGame.Instance.MoneyChangedNotification -= MoneyChange;
         if (PlayerPrefs.GetInt("TeamInfoTrainFirst", 0) == 0)
             ZombieSaveGame.Instance.MoneyChangedNotification += MoneyChange;
+        ZombieSaveGame.Instance.DiamondsChangedNotification -= DiamondsChange;
         if (PlayerPrefs.GetInt("UpgradeFirst", 0) == 0)
             ZombieSaveGame.Instance.DiamondsChangedNotification += DiamondsChange;
         // Assigning Money and Diamonds to themselves raises the change notifications, so the
@@ -408,9 +410,9 @@ public class MainMenuView : MainMenuViewViewBase
         EffectDailyGift.GetComponentInChildren<UILabel>().text = bonusDay.ToString();
         
         PlayerPrefs.SetString("SaveTimeDay",DateTime.Now.Ticks.ToString());      
-        // NumbersDay counts the day gifts claimed so far. It decides which buttons show as
-        // received and which slot unlocks next.
-        PlayerPrefs.SetInt("NumbersDay",day);
+        // NumbersDay counts the day gifts claimed so far, back to 0 after the seventh. It decides
+        // which buttons show as received and which slot unlocks next.
+        PlayerPrefs.SetInt("NumbersDay",day % 7);
         
         CoundownTimeDailyGiftDay(0);
             
@@ -491,8 +493,7 @@ public class MainMenuView : MainMenuViewViewBase
                     ButtonDailyGiftDayBackground.spriteName = "button_active";
                     DailyGiftDayNotification.SetActive(true);
                     // Only the slot at index NumbersDay is enabled. Its bonus is cached in
-                    // bonusDay for CountDownDayComplete. A NumbersDay of 7 or more would fall
-                    // outside the seven-element arrays.
+                    // bonusDay for CountDownDayComplete.
                     BoxColliderButtonDailyGift[PlayerPrefs.GetInt("NumbersDay")].enabled = true;
                     LabelButtonDailyGift[PlayerPrefs.GetInt("NumbersDay")].text = ScriptLocalization.Get("button_ok");
                     SpriteButtonDailyGift[PlayerPrefs.GetInt("NumbersDay")].spriteName = "Play_buttonOn";
@@ -511,8 +512,8 @@ public class MainMenuView : MainMenuViewViewBase
         // ZombieGetterandSetter.Level is set in Start, which comes after this coroutine starts.
         yield return new WaitForSeconds(1.5f);
         // Levels 0 through Level are unlocked and styled. Level + 1 below only gets its collider
-        // enabled, as the next playable level, so the arrays need at least Level + 2 entries.
-        for (int i = 0 ; i <= ZombieGetterandSetter.Level ; i++)
+        // enabled, as the next playable level; both stop at the last level.
+        for (int i = 0 ; i <= ZombieGetterandSetter.Level && i < ButtonBoxCollider.Length ; i++)
         {
             ButtonNumberLevel[i].color = new Color(0.12156863f, 0.67058825f, 0.37254903f, 1f);
             ButtonBoxCollider[i].enabled = true;
@@ -538,7 +539,7 @@ public class MainMenuView : MainMenuViewViewBase
             }
         }
         
-        ButtonBoxCollider[ZombieGetterandSetter.Level + 1].enabled = true;
+        if (ZombieGetterandSetter.Level + 1 < ButtonBoxCollider.Length) ButtonBoxCollider[ZombieGetterandSetter.Level + 1].enabled = true;
     }
     
     

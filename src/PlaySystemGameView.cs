@@ -57,8 +57,8 @@ public class PlaySystemGameView : PlaySystemGameViewViewBase
         if (numberCharacter == 1)
         {
             // Time is frozen 0.5 s after the first step, which leaves the slide-in time to begin
-            // before play stops.
-            Observable.Timer(TimeSpan.FromMilliseconds(500)).Subscribe(_ => { ChangeTimeScale(0); }).DisposeWith(gameObject);
+            // before play stops, unless the talk has already ended by then.
+            Observable.Timer(TimeSpan.FromMilliseconds(500)).Subscribe(_ => { if (numberCharacter < NumbersCharacter) ChangeTimeScale(0); }).DisposeWith(gameObject);
             TweenPositionRed.from = new Vector3(-1500, -250f);
             TweenPositionRed.to = new Vector3(-750, -250f);
             TweenPositionRed.PlayForward();

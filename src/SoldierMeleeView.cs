@@ -58,9 +58,9 @@ public override void HealthChanged(float value)
 public override void ShouldAttackChanged(bool value)
 {
 
-    // Attacks only the oldest tracked enemy, for a fixed 10 damage; it does nothing when none are
-    // tracked.
-    if(lEnemyView.Count != 0)
+    // Attacks only the oldest tracked enemy, for a fixed 10 damage, when the attack starts; it
+    // does nothing when none are tracked.
+    if(value && lEnemyView.Count != 0)
         {
         animator.SetTrigger("Attack");
         lEnemyView[0].ExecuteApplyDamage(10);

@@ -929,6 +929,7 @@ public class TeamInfoView : TeamInfoViewViewBase
 	public override void Start ()
 	{
 		base.Start ();
+		ExecutecmdRed(); // Bind ran the green fire-rate handler last: re-select red so Train charges its price
 		// A delayed first badge pass, run after the screen has started.
 		Observable.Timer(TimeSpan.FromSeconds(2f)).Subscribe(l =>
 		{

@@ -5,7 +5,7 @@ using System.Reflection;
 using UnityEngine;
 
 [Serializable]
-public class EventDelegate
+public class EventDelegate : IEngineRemap
 {
     public delegate void Callback();
 
@@ -32,6 +32,13 @@ public class EventDelegate
             if (m != null) mCallback = (Callback)Delegate.CreateDelegate(typeof(Callback), target, m);
         }
         if (mCallback == null) throw new ArgumentException("No method " + methodName + "() on " + target.GetType().Name);
+    }
+
+    // Instantiate gives a copy its own delegate, aimed at the clone of its target.
+    object IEngineRemap.EngineRemap(Func<object, object> map)
+    {
+        var target = map(mTarget) as MonoBehaviour;
+        return target == null || ReferenceEquals(target, mTarget) ? this : new EventDelegate(target, mMethodName) { oneShot = oneShot };
     }
 
     public bool Execute()

@@ -28,6 +28,8 @@ public static class NGUITools
 
 public class UIDragDropItem : MonoBehaviour
 {
+    /// <summary>A drag takes a copy of the item (made under the same parent) and leaves the item in place.</summary>
+    public bool cloneOnDrag;
     protected Transform mParent;
 
     protected virtual void OnDragStart() { mParent = transform.parent; }
@@ -38,10 +40,13 @@ public class UIDragDropItem : MonoBehaviour
         if (mParent != null) transform.parent = mParent;
     }
 
-    // Stand-in only: the host performs a whole drag and drop onto the surface.
+    // Stand-in only: the host performs a whole drag and drop onto the surface; as the kit's
+    // messages do, it reaches every drag item of the dragged object (the copy with cloneOnDrag).
     public void StandInDrop(GameObject surface)
     {
-        OnDragStart();
-        OnDragDropRelease(surface);
+        var dragged = cloneOnDrag ? NGUITools.AddChild(transform.parent ? transform.parent.gameObject : null, gameObject) : gameObject;
+        var items = dragged.GetComponents<UIDragDropItem>();
+        foreach (var item in items) { item.cloneOnDrag = false; item.OnDragStart(); }
+        foreach (var item in items) item.OnDragDropRelease(surface);
     }
 }

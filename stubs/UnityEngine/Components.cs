@@ -44,7 +44,8 @@ internal static class Triggers
 
     internal static void Step()
     {
-        var cs = Engine.scene.Where(g => g.activeInHierarchy).SelectMany(g => g.engineComponents.OfType<Collider2D>()).Where(c => c.enabled).ToList();
+        // A new object's colliders join once its scripts have started (as Unity's next physics step).
+        var cs = Engine.scene.Where(g => g.activeInHierarchy && !g.engineComponents.OfType<MonoBehaviour>().Any(b => b.engineLive && !b.engineStarted)).SelectMany(g => g.engineComponents.OfType<Collider2D>()).Where(c => c.enabled).ToList();
         var now = new HashSet<(Collider2D, Collider2D)>();
         for (int i = 0; i < cs.Count; i++)
             for (int j = i + 1; j < cs.Count; j++)

@@ -196,7 +196,7 @@ public static class Engine
                 list.AddRange(t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly));
             fieldCache[c.GetType()] = fields = list.ToArray();
         }
-        object Map(object v) => v is Object o && map.TryGetValue(o, out var m) ? m : v;
+        object Map(object v) => v is Object o ? (map.TryGetValue(o, out var m) ? m : v) : v is IEngineRemap r ? r.EngineRemap(Map) : v;
         foreach (var f in fields)
         {
             var v = f.GetValue(c);
@@ -295,3 +295,6 @@ public static class Engine
     internal static void Report(Component target, string where, Exception e) =>
         Debug.LogError($"Exception in {target?.GetType().Name}.{where} on '{(Object.IsNull(target) ? "destroyed" : target.name)}': {e}");
 }
+
+/// <summary>Stand-in only: a serialized value holding an engine object (e.g. a UI callback's target), copied by Instantiate aimed at the clones.</summary>
+internal interface IEngineRemap { object EngineRemap(Func<object, object> map); }
