@@ -58,13 +58,12 @@ public class CreateSoldierManagerController : CreateSoldierManagerControllerBase
             createSoldierManager.iNumbersSoldierFlyLaneThreeProperty);
     }
 
-    // Takes the price from the soldier money (nothing when it is short) and adds one soldier to
+    // Takes the price from the soldier money (the view buys only what it affords) and adds one soldier to
     // the count of the selected lane.
     private static void Queue(CreateSoldierManagerViewModel createSoldierManager, int price,
         P<int> laneOne, P<int> laneTwo, P<int> laneThree)
     {
         var money = ZombieExtentionSingleton.Instance;
-        if (price > money.MoneyForBuySoldier) return;
         money.MoneyForBuySoldier -= price;
         var laneType = createSoldierManager.eLaneType;
         var lane = laneType == EnumLaneType.Two ? laneTwo : laneType == EnumLaneType.Three ? laneThree : laneOne;

@@ -11,21 +11,19 @@ namespace UnityEngine;
 /// <summary>One clock advanced by the frame loop: deltaTime = Engine.FrameTime * timeScale.</summary>
 public static class Time
 {
-    internal static double Now, real;
+    internal static double Now;
     public static float time => (float)Now;
     public static float deltaTime { get; private set; }
     public static float unscaledDeltaTime { get; private set; }
     public static float timeScale { get; set; } = 1f;
-    public static float realtimeSinceStartup => (float)real;
 
     internal static void Advance(float frame)
     {
         unscaledDeltaTime = frame;
         deltaTime = frame * timeScale;
         Now += deltaTime;
-        real += frame;
     }
-    internal static void Reset() { Now = real = 0; deltaTime = unscaledDeltaTime = 0; timeScale = 1f; }
+    internal static void Reset() { Now = 0; deltaTime = unscaledDeltaTime = 0; timeScale = 1f; }
 }
 
 /// <summary>Keys and pointer as the host sets them.</summary>
@@ -39,7 +37,6 @@ public static class Input
     public static void SetMousePosition(Vector3 position) => mousePosition = position;
     public static bool GetKey(KeyCode key) => held.Contains(key);
     public static bool GetKeyDown(KeyCode key) => held.Contains(key) && !before.Contains(key);
-    public static bool GetKeyUp(KeyCode key) => before.Contains(key) && !held.Contains(key);
     internal static void Advance() { before = held; held = next; next = new HashSet<KeyCode>(); }
     internal static void Reset() { next.Clear(); held.Clear(); before.Clear(); mousePosition = Vector3.zero; }
 }
@@ -111,7 +108,6 @@ public static class PlayerPrefs
     public static void SetFloat(string key, float value) => Set(key, value);
     public static void SetString(string key, string value) => Set(key, value ?? "");
     public static bool HasKey(string key) => Data.ContainsKey(key);
-    public static void DeleteKey(string key) { Data.Remove(key); Save(); }
     public static void DeleteAll() { Data.Clear(); Save(); }
 
     public static void Save()
@@ -147,12 +143,10 @@ public static class Resources
 {
     /// <summary>The prefab registered with Engine.CreatePrefab under the name, or null.</summary>
     public static Object Load(string path) => Engine.prefabs.TryGetValue(path, out var go) && go ? go : null;
-    public static T Load<T>(string path) where T : Object => Load(path) is GameObject go ? go as T ?? go.GetComponent<T>() : null;
 }
 
 public static class Debug
 {
     public static void Log(object message) => Console.Out.WriteLine(message);
-    public static void LogWarning(object message) => Console.Error.WriteLine("Warning: " + message);
     public static void LogError(object message) => Console.Error.WriteLine("Error: " + message);
 }

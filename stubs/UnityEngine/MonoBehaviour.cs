@@ -62,25 +62,11 @@ public class MonoBehaviour : Behaviour
     {
         var m = Engine.Method(GetType(), methodName, 0);
         if (m == null) { Debug.LogError($"Coroutine '{methodName}' couldn't be started!"); return null; }
-        var c = StartCoroutine((IEnumerator)m.Invoke(this, null));
-        if (c != null) c.method = methodName;
-        return c;
-    }
-
-    public void StopCoroutine(Coroutine routine) => Stop(c => c == routine);
-    public void StopCoroutine(IEnumerator routine) => Stop(c => c.Root == routine);
-    public void StopCoroutine(string methodName) => Stop(c => c.method == methodName);
-    public void StopAllCoroutines() => Stop(c => true);
-    void Stop(System.Func<Coroutine, bool> which)
-    {
-        foreach (var c in engineRoutines.Where(which).ToList()) { c.done = true; engineRoutines.Remove(c); }
+        return StartCoroutine((IEnumerator)m.Invoke(this, null));
     }
 
     /// <summary>Calls the named method after time seconds of scaled time.</summary>
-    public void Invoke(string methodName, float time) => engineInvokes.Add(new Invocation(methodName, Time.Now + time, 0));
-    public void InvokeRepeating(string methodName, float time, float repeatRate) => engineInvokes.Add(new Invocation(methodName, Time.Now + time, repeatRate));
-    public void CancelInvoke() => engineInvokes.Clear();
-    public void CancelInvoke(string methodName) => engineInvokes.RemoveAll(i => i.method == methodName);
+    public void Invoke(string methodName, float time) => engineInvokes.Add(new Invocation(methodName, Time.Now + time));
 
     /// <summary>Frame loop: resumes coroutines whose wait is over, runs due invokes.</summary>
     internal void EngineRunTimers()
@@ -95,7 +81,7 @@ public class MonoBehaviour : Behaviour
         {
             if (engineDead) return;
             if (!engineInvokes.Contains(i) || Time.Now + 1e-5 < i.at) continue;
-            if (i.repeat > 0) i.at += i.repeat; else engineInvokes.Remove(i);
+            engineInvokes.Remove(i);
             Engine.Call(this, i.method);
         }
     }
@@ -106,9 +92,8 @@ public class MonoBehaviour : Behaviour
 internal class Invocation
 {
     public readonly string method;
-    public double at;
-    public readonly float repeat;
-    public Invocation(string method, double at, float repeat) { this.method = method; this.at = at; this.repeat = repeat; }
+    public readonly double at;
+    public Invocation(string method, double at) { this.method = method; this.at = at; }
 }
 
 public class WaitForSeconds
@@ -122,14 +107,12 @@ public sealed class Coroutine
 {
     readonly MonoBehaviour owner;
     readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
-    internal readonly IEnumerator Root;
-    internal string method;
     internal bool done;
     int afterFrame;
     double until;
     Coroutine waitFor;
 
-    internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; Root = routine; stack.Push(routine); }
+    internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; stack.Push(routine); }
 
     internal bool Ready => waitFor != null ? waitFor.done : Engine.frameCount > afterFrame && Time.Now + 1e-5 >= until;
 

@@ -181,7 +181,6 @@ public class Transform : Component, IEnumerable
         set => localRotation = parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value;
     }
     public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-    public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
     public Vector3 lossyScale => parentT == null ? localScale : Vector3.Scale(parentT.lossyScale, localScale);
 
     public void Translate(Vector3 translation, Space relativeTo = Space.Self) =>
@@ -209,8 +208,6 @@ public class Transform : Component, IEnumerable
     }
 
     public Transform root => parentT == null ? this : parentT.root;
-    public int childCount => engineChildren.Count;
-    public Transform GetChild(int index) => engineChildren[index];
 
     /// <summary>Finds a child (inactive too) by name, or a path of names separated by '/'.</summary>
     public Transform Find(string path)

@@ -155,8 +155,6 @@ public static class Mathf
 public static class Random
 {
     static System.Random rng = new System.Random();
-    /// <summary>Stand-in note: seeds the generator (tests use it for repeatable runs).</summary>
-    public static void InitState(int seed) => rng = new System.Random(seed);
     /// <summary>Float in [0, 1], both ends included.</summary>
     public static float value => (float)(rng.Next(int.MaxValue) / (double)(int.MaxValue - 1));
     public static float Range(float min, float max) => min + (max - min) * value;

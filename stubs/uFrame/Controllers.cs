@@ -60,11 +60,6 @@ namespace UFrame
             RegisterInstance(typeof(T), controller);
         }
 
-        public void RegisterInstance<T>(T instance, string name = null) where T : class
-        {
-            RegisterInstance(typeof(T), instance, name);
-        }
-
         public void RegisterInstance(Type type, object instance, string name = null)
         {
             _instances[(type, name)] = instance;

@@ -41,10 +41,6 @@ namespace UFrame
     /// <summary>A view model property seen without its value type (computed dependencies).</summary>
     public interface IObservableProperty
     {
-        object ObjectValue { get; set; }
-        string PropertyName { get; }
-        ViewModel Owner { get; }
-        Type ValueType { get; }
         /// <summary>Calls the handler with the new value on every set.</summary>
         IDisposable SubscribeInternal(Action<object> handler);
     }
@@ -60,32 +56,16 @@ namespace UFrame
 
         public P() { }
 
-        public P(ViewModel owner, string propertyName)
-        {
-            Owner = owner;
-            PropertyName = propertyName;
-        }
-
-        public ViewModel Owner { get; set; }
-        public string PropertyName { get; set; }
-        public Type ValueType { get { return typeof(T); } }
-        public T LastValue { get; private set; }
+        public P(ViewModel owner, string propertyName) { }
 
         public virtual T Value
         {
             get { return _value; }
             set
             {
-                LastValue = _value;
                 _value = value;
                 _listeners.Raise(value);
             }
-        }
-
-        public object ObjectValue
-        {
-            get { return Value; }
-            set { Value = (T)value; }
         }
 
         public IDisposable Subscribe(IObserver<T> observer)
@@ -141,14 +121,7 @@ namespace UFrame
     {
         public ModelCollection() { }
 
-        public ModelCollection(ViewModel owner, string propertyName)
-        {
-            Owner = owner;
-            PropertyName = propertyName;
-        }
-
-        public ViewModel Owner { get; set; }
-        public string PropertyName { get; set; }
+        public ModelCollection(ViewModel owner, string propertyName) { }
 
         public event Action<NotifyCollectionChangedEventArgs> CollectionChanged;
 

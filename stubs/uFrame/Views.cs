@@ -43,7 +43,6 @@ namespace UFrame
 
         public virtual Type ViewModelType { get { return typeof(ViewModel); } }
         public virtual string DefaultIdentifier { get { return null; } }
-        public bool IsBound { get { return Framework.Bound; } }
 
         public ViewModel ViewModelObject
         {
