@@ -1,7 +1,6 @@
 /// <summary>
 /// Map menu model: the team, upgrade, prizes and tutorial children (each gets this menu as its ParentMapMenu) and the refresh commands.
 /// </summary>
-[DiagramInfo("ZombieRising")]
 public class MapMenuViewModel : ViewModel
 {
     public P<TeamInfoViewModel> _TeamInfoProperty;

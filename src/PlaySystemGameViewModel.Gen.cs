@@ -3,7 +3,6 @@ using UnityEngine;
 /// <summary>
 /// The play scene's game system: the spawn wave it owns and the leave and restart commands.
 /// </summary>
-[DiagramInfo("ZombieRising")]
 	public class PlaySystemGameViewModelBase : ViewModel
 	{
 		public P<SpawnWaveViewModel> _SpawnProperty;

@@ -4,7 +4,6 @@ using UnityEngine;
 /// Level flow: the time to survive (ms), the time-up flag, the level number, the bonus money and
 /// the start, pass and fail commands.
 /// </summary>
-[DiagramInfo("ZombieRising")]
 	public class PlaySystemLevelManagerViewModelBase : ViewModel
 	{
 		public P<float> _TimeToPassLevelProperty;

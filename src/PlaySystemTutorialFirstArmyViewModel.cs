@@ -3,7 +3,6 @@ using UnityEngine;
 /// <summary>
 /// First-army tutorial view model; it holds no state (the view does the tutorial).
 /// </summary>
-[DiagramInfo("ZombieRising")]
 public class PlaySystemTutorialFirstArmyViewModel : ViewModel
 {
     public PlaySystemTutorialFirstArmyViewModel(PlaySystemTutorialFirstArmyControllerBase controller, bool initialize = true) : base((Controller)controller, initialize) {}

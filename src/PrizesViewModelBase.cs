@@ -1,7 +1,6 @@
 /// <summary>
 /// Generated base of the prizes model: money and diamond rewards of the 13 prizes and their claim commands.
 /// </summary>
-[DiagramInfo("ZombieRising")]
 public class PrizesViewModelBase : ViewModel
 {
     public P<int> _MoneyZomHunterProperty;

@@ -1,7 +1,6 @@
 /// <summary>
 /// A bomb soldier; all its state is that of SoldierViewModel.
 /// </summary>
-[DiagramInfo("ZombieRising")]
 public class SoldierBombViewModel : SoldierViewModel
 {
     public SoldierBombViewModel(SoldierBombControllerBase controller, bool initialize = true) : base(controller, initialize) { }

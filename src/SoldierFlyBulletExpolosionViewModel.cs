@@ -1,7 +1,6 @@
 /// <summary>
 /// The explosion of a flying soldier's bullet; its view deals the damage, so it holds no state.
 /// </summary>
-[DiagramInfo("ZombieRising")]
 public class SoldierFlyBulletExpolosionViewModel : ViewModel
 {
     public SoldierFlyBulletExpolosionViewModel(SoldierFlyBulletExpolosionControllerBase controller, bool initialize = true) : base(controller, initialize) { }

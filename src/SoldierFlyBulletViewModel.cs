@@ -2,7 +2,6 @@
 /// A flying soldier's homing bullet: the explosions it made, the command that makes one and the
 /// gun that fired it.
 /// </summary>
-[DiagramInfo("ZombieRising")]
 public class SoldierFlyBulletViewModel : ViewModel
 {
     public ModelCollection<SoldierFlyBulletExpolosionViewModel> _ExpolosionProperty;

@@ -2,7 +2,6 @@
 /// A flying soldier, its gun (setting Gun makes this soldier the gun's parent), its lane and the
 /// three lane commands.
 /// </summary>
-[DiagramInfo("ZombieRising")]
 public class SoldierFlyViewModel : SoldierViewModel
 {
     public P<SoliderFlyGunViewModel> _GunProperty;

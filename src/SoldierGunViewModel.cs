@@ -2,7 +2,6 @@
 /// A range soldier's gun: volley size, volley cooldown, shot interval, the fire flags, the
 /// bullets it fired and the soldier that carries it.
 /// </summary>
-[DiagramInfo("ZombieRising")]
 public class SoldierGunViewModel : ViewModel
 {
     public P<int> _NumbersBulletProperty;

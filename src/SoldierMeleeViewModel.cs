@@ -1,7 +1,6 @@
 /// <summary>
 /// A melee soldier; all its state is that of SoldierViewModel.
 /// </summary>
-[DiagramInfo("ZombieRising")]
 public class SoldierMeleeViewModel : SoldierViewModel
 {
     public SoldierMeleeViewModel(SoldierMeleeControllerBase controller, bool initialize = true) : base(controller, initialize) { }

@@ -1,7 +1,6 @@
 /// <summary>
 /// A range soldier and the gun it carries; setting Gun makes this soldier the gun's parent.
 /// </summary>
-[DiagramInfo("ZombieRising")]
 public class SoldierRangeViewModel : SoldierViewModel
 {
     public P<SoldierGunViewModel> _GunProperty;

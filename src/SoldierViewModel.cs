@@ -2,7 +2,6 @@
 /// A damageable soldier: walking speed, the attack flag, the stop/attack/move commands and the
 /// troop manager that spawned it.
 /// </summary>
-[DiagramInfo("ZombieRising")]
 public class SoldierViewModel : DamageadbleViewModel
 {
     public P<float> _SpeedProperty;

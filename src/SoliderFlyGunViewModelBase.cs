@@ -2,7 +2,6 @@
 /// Backing fields of a flying soldier's gun: lane name, fire flag, fire rate, bullets and the two
 /// commands. The bullet collection reports its changes to BulletCollectionChanged.
 /// </summary>
-[DiagramInfo("ZombieRising")]
 public class SoliderFlyGunViewModelBase : ViewModel
 {
     public P<string> _NumberLaneProperty;

@@ -2,7 +2,6 @@
 /// Team screen model: the chosen fighter and stat, the generic and per-fighter stat levels, the fighter and stat
 /// machines (moved by the choosing commands) and the training commands.
 /// </summary>
-[DiagramInfo("ZombieRising")]
 public class TeamInfoViewModel : ViewModel
 {
     public P<CharacterIntention> _CharacterIntentionProperty;

@@ -1,7 +1,6 @@
 /// <summary>
 /// Tutorial model: one generic command, and the map menu it belongs to.
 /// </summary>
-[DiagramInfo("ZombieRising")]
 public class TutorialViewModel : ViewModel
 {
     private MapMenuViewModel _ParentMapMenu;

@@ -1,7 +1,6 @@
 /// <summary>
 /// Upgrade screen model: the chosen upgrade and its panel index, the upgrade machine and the buy and pick commands.
 /// </summary>
-[DiagramInfo("ZombieRising")]
 public class UpgradeViewModel : ViewModel
 {
     public P<UpgradeIntention> _UpgradeIntentionProperty;
