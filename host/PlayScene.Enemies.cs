@@ -12,7 +12,9 @@ public static partial class PlaySceneBuilder
     static partial void BuildEnemies(int level, Transform ui)
     {
         Obj("EnemyContainer");
-        var waves = Obj("Enemy").transform;
+        // The waves hang under the level manager's Enemy object, which time up removes.
+        var manager = UnityEngine.Object.FindObjectOfType<PlaySystemLevelManagerView>();
+        var waves = manager.Enemy.transform;
         Wave(waves, "Zombie", 0, 3000, 6000, 2000);
         Wave(waves, "Pig", 100, 15000, 25000, 8000);
         if (level >= 7) Wave(waves, "Healer", 7, 8000, 12000, 10000);
@@ -29,7 +31,7 @@ public static partial class PlaySceneBuilder
         var player = Add<PlayerView>("Player", null, -7.5f, LaneY[1]);
         Box(player.gameObject, 3, 4.5f);
         player.HUDTextHealth = player.HUDTextMoney = Prefabs.Get("HUDText");
-        player._UpdateHealth = UnityEngine.Object.FindObjectOfType<PlaySystemLevelManagerView>();
+        player._UpdateHealth = manager;
         var lanes = new HealthLaneView[3];
         for (int i = 0; i < 3; i++)
         {

@@ -55,14 +55,8 @@ public static partial class PlaySceneBuilder
         army.TutorialArmy.SetActive(false);
         army.Background.SetActive(false);
 
-        // The result panel's stars start hidden; time up removes the waves.
-        var manager = Object.FindObjectOfType<PlaySystemLevelManagerView>();
-        var wave = Object.FindObjectOfType<SpawnWaveView>();
-        if (manager == null) return;
-        foreach (var star in manager.Diamonds) star.SetActive(false);
-        if (wave == null) return;
-        Object.Destroy(manager.Enemy);
-        manager.Enemy = wave.transform.parent.gameObject;
+        // The result panel's stars start hidden.
+        foreach (var star in Object.FindObjectOfType<PlaySystemLevelManagerView>().Diamonds) star.SetActive(false);
     }
 
     // A skill tutorial shown once (pref key) some seconds in: its panel turns the skill button

@@ -15,7 +15,7 @@ public abstract class GameTest : IDisposable
     {
         foreach (var type in new[] { typeof(ZombieExtentionSingleton), typeof(ZombieSaveGame), typeof(ZombieGetterandSetter), typeof(ZombieGameConfig) })
             foreach (var field in type.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
-                if (!field.IsLiteral && !field.IsInitOnly && (field.FieldType == type || field.FieldType.DeclaringType == type || field.FieldType.IsClass && field.Name.ToLower().Contains("instance")))
+                if (field.FieldType == type)
                     field.SetValue(null, null);
         PlayerPrefs.FilePath = PrefsPath;
         PlayerPrefs.DeleteAll();
