@@ -13,6 +13,7 @@ public static partial class PlaySceneBuilder
         Add<PlaySceneManager>("PlaySceneManager");
         var root = Obj("UI Root");
         Add<HUDRoot>("HUDRoot", root.transform);
+        Add<MusicPlay>("MusicPlay", root.transform);
         BuildLevel(level, root.transform);
         BuildTroops(level, root.transform);
         BuildEnemies(level, root.transform);

@@ -1,6 +1,6 @@
 /// <summary>
-/// Troop screen: selects the lane, buys a soldier into the selected lane's queue with the soldier
-/// money, and spawns a queued soldier into its collection (the view then makes its view).
+/// Troop screen: selects the lane (and its y for the buy buttons), buys a soldier into the
+/// selected lane's queue with the soldier money, and spawns a queued soldier into its collection (the view then makes its view).
 /// </summary>
 public class CreateSoldierManagerController : CreateSoldierManagerControllerBase
 {
@@ -8,18 +8,21 @@ public class CreateSoldierManagerController : CreateSoldierManagerControllerBase
     {
         base.cmdSelectLaneOne(createSoldierManager);
         createSoldierManager.eLaneType = EnumLaneType.One;
+        ZombieExtentionSingleton.Instance.Lane = createSoldierManager.LaneOnePosition.y;
     }
 
     public override void cmdSelectLaneTwo(CreateSoldierManagerViewModel createSoldierManager)
     {
         base.cmdSelectLaneTwo(createSoldierManager);
         createSoldierManager.eLaneType = EnumLaneType.Two;
+        ZombieExtentionSingleton.Instance.Lane = createSoldierManager.LaneTwoPosition.y;
     }
 
     public override void cmdSelectLaneThree(CreateSoldierManagerViewModel createSoldierManager)
     {
         base.cmdSelectLaneThree(createSoldierManager);
         createSoldierManager.eLaneType = EnumLaneType.Three;
+        ZombieExtentionSingleton.Instance.Lane = createSoldierManager.LaneThreePostion.y;
     }
 
     public override void cmdCreateSoldierRange(CreateSoldierManagerViewModel createSoldierManager)

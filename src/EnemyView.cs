@@ -24,6 +24,8 @@ public class EnemyView : EnemyViewViewBase
     private bool stopState;
     /// <summary>Set at the first health below zero, so hits landing in the same frame pay once.</summary>
     private bool isDead;
+    /// <summary>Set when a non-pig reaches the base, where it stays until destroyed.</summary>
+    private bool atBase;
     protected Animator animator;
     // Animation chết
     public GameObject ActionDead;
@@ -42,6 +44,8 @@ public class EnemyView : EnemyViewViewBase
     /// </summary>
     private int numbersSoldierMelee;
     private int numbersSoldierFly;
+    /// <summary>An enemy walks only with no soldier in contact, and never again from the base.</summary>
+    private bool CanWalk => !atBase && numbersSoldierMelee == 0 && numbersSoldierRange == 0 && numbersSoldierFly == 0;
     /// <summary>
     /// Soldiers in contact, in arrival order; only the first of each list takes damage on an
     /// attack.
@@ -76,7 +80,8 @@ public class EnemyView : EnemyViewViewBase
     }
 
     /// <summary>
-    /// A skill freezes the enemy; when it ends, speed is restored only if no stop is active.
+    /// A skill freezes the enemy; when it ends, speed is restored only if no stop is active and it
+    /// can walk.
     /// </summary>
     public override void SkillStateChanged(bool value)
     {
@@ -85,7 +90,7 @@ public class EnemyView : EnemyViewViewBase
             speed = 0;
             animator.SetTrigger("Skill");
         }
-        else if (!stopState)
+        else if (!stopState && CanWalk)
         {
             speed = _Speed;
         }
@@ -96,11 +101,12 @@ public class EnemyView : EnemyViewViewBase
     public override void StopTimeChanged(float value)
     {
         base.StopTimeChanged(value);
-        // value is in milliseconds; after it passes, movement and animation resume. The timer is
-        // not tied to the object's lifetime.
+        // value is in milliseconds; after it passes, the animation resumes, and movement if it can
+        // walk. The timer is not tied to the object's lifetime.
         Observable.Timer(TimeSpan.FromMilliseconds(value)).Subscribe(l =>
         {
-            speed = _Speed;
+            if (CanWalk)
+                speed = _Speed;
             stopState = false;
             if (animator)
             {
@@ -301,7 +307,7 @@ public class EnemyView : EnemyViewViewBase
                 {
                     lSoldierMeleeView.Remove(soldierMeleeView);
                     numbersSoldierMelee--;
-                    if (numbersSoldierMelee == 0 && numbersSoldierRange == 0 && numbersSoldierFly == 0)
+                    if (CanWalk)
                     {
                         speed = _Speed;
                         animator.SetTrigger("Move");   
@@ -321,7 +327,7 @@ public class EnemyView : EnemyViewViewBase
                 {
                     lSoldierRangeView.Remove(soldierRangeView);
                     numbersSoldierRange--;
-                    if (numbersSoldierMelee == 0 && numbersSoldierRange == 0 && numbersSoldierFly == 0)
+                    if (CanWalk)
                     {
                         speed = _Speed;
                         animator.SetTrigger("Move");
@@ -342,7 +348,7 @@ public class EnemyView : EnemyViewViewBase
                 {
                     lSoldierFlyView.Remove(soldierFlyView);
                     numbersSoldierFly--;
-                    if (numbersSoldierMelee == 0 && numbersSoldierRange == 0 && numbersSoldierFly == 0)
+                    if (CanWalk)
                     {
                         speed = _Speed;
                         animator.SetTrigger("Move");
@@ -368,6 +374,7 @@ public class EnemyView : EnemyViewViewBase
             else
             {
                 speed = 0;
+                atBase = true;
                 Observable.Interval(TimeSpan.FromSeconds(1)).Subscribe(_ =>
                 {
                     healthView.ExecutecmdUpdateToPlayer(1);

@@ -73,6 +73,17 @@ public class EnemyTests : GameTest
     }
 
     [Fact]
+    public void AZombieAtTheBaseStaysThereAfterItsSkillAndAFreeze()
+    {
+        Play(7, ("TutorialSkillTime", 1), ("TutorialSkillRocket", 1), ("TutorialSkillBomb", 1));
+        var healer = ((GameObject)UnityEngine.Object.Instantiate(Prefabs.Get("Healer"), new Vector3(-6, PlaySceneBuilder.LaneY[1], 0), Quaternion.identity)).transform;
+        Run("wait 1");
+        float x = healer.position.x;
+        Run("wait 8", "click ButtonTime.Active", "click ButtonTime.CoolDown", "wait 7");
+        Assert.Equal(x, healer.position.x);
+    }
+
+    [Fact]
     public void TheTombstoneSpawnsItsEnemies()
     {
         Play(9);
@@ -80,6 +91,7 @@ public class EnemyTests : GameTest
         Assert.Equal(2, Find<TombStoneView>("TombStone").TombStone.Enemy.Count);
         var risen = Zombies.Where(z => z.name == "Enemy(Clone)").ToList();
         Assert.Equal(2, risen.Count);
+        Assert.Equal(Zombies.Length, ZombieExtentionSingleton.Instance.NumbersZombie);
         Assert.All(risen, z => Assert.True(z.transform.position.x < 5 && z.transform.position.y == PlaySceneBuilder.LaneY[1]));
     }
 

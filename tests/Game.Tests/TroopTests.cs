@@ -29,6 +29,7 @@ public class TroopTests : GameTest
         var game = Find<PlaySystemGameView>("PlaySystemGame");
         Assert.Equal(new[] { "500", "7", "1000" }, new[] { game.LabelMoney.text, game.LabelDiamonds.text, game.lbMoneyForBuySoldier.text });
         Assert.Equal(0, Time.timeScale);
+        Assert.Equal("Sinister Act", AudioController.CurrentMusic);
 
         Run(Intro, Intro, "wait 10.2");
         Assert.Equal(1, Time.timeScale);
@@ -46,14 +47,16 @@ public class TroopTests : GameTest
     }
 
     [Fact]
-    public void SelectLaneMovesTheArrowAndSetsTheLane()
+    public void SelectLaneMovesTheArrowAndSetsTheLaneTheBuyButtonSpawnsOn()
     {
-        Play();
+        Play(("Money", 100));
         Run("click CreateSoldierManager.SelectLaneThree");
         Assert.Equal(EnumLaneType.Three, Troops.CreateSoldierManager.eLaneType);
         var arrow = Troops.ArrowLaneSelect.transform.localPosition;
         Assert.Equal(-4.444f, arrow.x, 2);
         Assert.Equal(-3f, arrow.y, 2);
+        Run("click SoldierCreateMelee.Create");
+        Assert.Equal(PlaySceneBuilder.LaneY[2], Find<SoldierMeleeView>("SoldierMelee(Clone)").transform.position.y);
     }
 
     [Fact]
