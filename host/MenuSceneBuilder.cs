@@ -35,6 +35,9 @@ public static partial class MenuSceneBuilder
         menu.TPDoor.to = new Vector3(0, 5, 0);
 
         var map = Add<MapMenuView>("MapMenu", menu.MapScreen.transform);
+        // The map shows the menu's one balance.
+        map.LabelMoney = menu.LabelMoney;
+        map.LabelDiamonds = menu.LabelDiamonds;
         BuildPanels(map, ui);
         Fill(map, ("_TweenPosition", 4), ("UpgradeTweenPosition", 4)).backgroundCollider.enabled = false;
 

@@ -56,6 +56,7 @@ public static class GameHost
         int dot = target.LastIndexOf('.');
         var go = Find(target.Substring(0, dot));
         if (go == null) return "no object " + target.Substring(0, dot) + "\n";
+        if (Disabled(go)) return target.Substring(0, dot) + " is disabled\n";
         string method = target.Substring(dot + 1);
         foreach (var c in go.GetComponents<MonoBehaviour>())
         {
@@ -73,12 +74,20 @@ public static class GameHost
         return "";
     }
 
+    // A click or drag never reaches an object whose own collider is turned off.
+    static bool Disabled(GameObject go)
+    {
+        var collider = go.GetComponent<Collider2D>();
+        return collider != null && !collider.enabled;
+    }
+
     // The pointer lets go of a dragged item over world point (x, y).
     static string Drag(string name, float x, float y)
     {
         var go = Find(name);
         var item = go == null ? null : go.GetComponent<UIDragDropItem>();
         if (item == null) return "no drag item " + name + "\n";
+        if (Disabled(go) || go.transform.parent != null && Disabled(go.transform.parent.gameObject)) return name + " is disabled\n";
         Input.SetMousePosition(Camera.main.WorldToScreenPoint(new Vector3(x, y, 0)));
         item.StandInDrop(null);
         Engine.Frame();

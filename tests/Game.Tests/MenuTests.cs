@@ -272,10 +272,11 @@ public class MenuTests : GameTest
         Assert.Equal(new[] { "TeamInfoScreen", "UpgradeScreen", "PrizesScreen", "ZombiesScreen", "CollectCoinScreen" }, ZombieGoogleAnalyticsEvent.ScreenHits);
 
         Run("click MainMenu.CountDownTimeComplete");
+        Assert.Equal("100", map.LabelMoney.text);
+        ZombieSaveGame.Instance.Money += 5;
         ZombieSaveGame.Instance.Diamonds += 4;
-        Assert.Equal("0 0", map.LabelMoney.text + " " + map.LabelDiamonds.text);
         Run("click MapMenu.ExecutecmdChangeMoney", "click MapMenu.ExecutecmdChangeDiamonds");
-        Assert.Equal("100 4", map.LabelMoney.text + " " + map.LabelDiamonds.text);
+        Assert.Equal("105 4", map.LabelMoney.text + " " + map.LabelDiamonds.text);
     }
 
     [Fact]

@@ -62,7 +62,7 @@ public class SkillTests : GameTest
     }
 
     [Fact]
-    public void DraggedBombCountsDownPlacesTheBombAndEachDropRestartsTheCooldown()
+    public void DraggedBombCountsDownPlacesTheBombAndHoldsTheNextDropForItsCooldown()
     {
         Play();
         var button = Find<SkillsViewBomb>("ButtonBomb");
@@ -76,6 +76,8 @@ public class SkillTests : GameTest
         Assert.Equal(2, GameHost.Find("BombBlast(Clone)").transform.position.x, 3);
         Run("wait 2");
         Assert.True(button.uiSprite.fillAmount < 0.7f);
+        Assert.Equal("BombIcon is disabled\n", Run("drag BombIcon -1 -0.3"));
+        Run("wait 10");
         Run("drag BombIcon -1 -0.3");
         Assert.True(button.uiSprite.fillAmount > 0.95f);
         Assert.NotNull(GameHost.Find("BombIcon"));
@@ -89,6 +91,7 @@ public class SkillTests : GameTest
         var time = Find<SkillsViewTime>("ButtonTime");
         Run("click ButtonRocket.CoolDown", "click ButtonTime.CoolDown", "wait 15.9");
         Assert.False(rocket.ButtonCollider.enabled);
+        Assert.Equal("ButtonRocket is disabled\n", Run("click ButtonRocket.ButtonRocket"));
         Run("wait 0.2");
         Assert.True(rocket.ButtonCollider.enabled);
         Run("wait 1.8");
