@@ -76,7 +76,7 @@ public static partial class Prefabs
             healer._Cooldown = 6000;
             var skill = SceneKit.Add<EnemySkillView>("Skill", healer.transform);
             skill.DetectorCollider = skill.gameObject.AddComponent<PolygonCollider2D>();
-            skill.DetectorCollider.size = new Vector2(4, 3);
+            skill.transform.localScale = new Vector3(4, 3, 1); // the detector's area
             skill.DetectorCollider.enabled = false;
             skill.HealthPrefab = Get("ZombieHealEffect");
             skill._AOE = 2;

@@ -47,7 +47,7 @@ public class GunSniperView : GunSniperViewViewBase
         {
             for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.PurpleFireRate; i++)
             {
-                // The fire-rate cut uses ValuePurpleFirerate as its percentage, compounding per level.
+                // The fire-rate cut uses PurpleFirerate as its percentage, compounding per level.
                 ExecuteUpdateFirerate((Gun.FireRate * ZombieGameConfig.Instance.ValuePurpleFirerate) / 100 *-1 );
             }
         }

@@ -158,7 +158,7 @@ public class PlaySystemLevelManagerView : PlaySystemLevelManagerViewViewBase
             if (ZombieExtentionSingleton.Instance.NumbersZombie <= 0)
             {
                 interval.Dispose();
-                Observable.Timer(TimeSpan.FromSeconds(2)).Subscribe(_ => { ExecutePassLevel(); }).DisposeWith(gameObject);
+                Observable.Timer(TimeSpan.FromSeconds(2)).Subscribe(_ => { PassLevelExecuted(); }).DisposeWith(gameObject);
             }
         });
     }

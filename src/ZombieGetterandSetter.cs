@@ -50,7 +50,6 @@ public class ZombieGetterandSetter
                 enemyContainer = new GameObject("EnemyContainer");
             return enemyContainer;
         }
-        set { enemyContainer = value; }
     }
 
     public delegate void DragedChanged(bool draged);

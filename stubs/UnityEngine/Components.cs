@@ -27,12 +27,9 @@ public class BoxCollider2D : Collider2D
     internal override Vector2 EngineBoxSize => size;
 }
 
-/// <summary>Tested as a box (size) around its offset; the polygon's points are not modelled.</summary>
+/// <summary>Tested as a unit box around its offset, scaled by the transform; the polygon's points are not modelled.</summary>
 public class PolygonCollider2D : Collider2D
 {
-    /// <summary>Stand-in only: the box the trigger test uses.</summary>
-    public Vector2 size { get; set; } = Vector2.one;
-    internal override Vector2 EngineBoxSize => size;
 }
 
 /// <summary>Each frame: OnTriggerEnter2D / Stay2D / Exit2D between enabled colliders of different active objects.</summary>

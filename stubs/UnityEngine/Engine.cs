@@ -26,7 +26,7 @@ public static class Engine
     static readonly List<Object> destroyQueue = new List<Object>();
     static readonly List<(Object obj, double at)> timedDestroy = new List<(Object, double)>();
 
-    /// <summary>Destroys everything (DontDestroyOnLoad too, without messages) and clears scenes, prefabs, time, input, records.</summary>
+    /// <summary>Destroys everything (without messages) and clears scenes, prefabs, time, input, records.</summary>
     public static void Reset()
     {
         foreach (var go in scene.Concat(prefabs.Values).SelectMany(g => g.transform.root.gameObject.Subtree()).ToList())
@@ -88,11 +88,11 @@ public static class Engine
 
     public static void RegisterScene(string name, Action build) => scenes[name] = build;
 
-    /// <summary>Now: destroys the objects not kept by DontDestroyOnLoad, runs the scene's builder, then Awake/OnEnable.</summary>
+    /// <summary>Now: destroys the scene's objects, runs the scene's builder, then Awake/OnEnable.</summary>
     public static void LoadScene(string name)
     {
         if (!scenes.TryGetValue(name, out var build)) { Debug.LogError($"Scene '{name}' couldn't be loaded: not registered"); return; }
-        foreach (var go in scene.Where(g => g.transform.parent == null && !g.engineKeep).ToList()) DestroyNow(go);
+        foreach (var go in scene.Where(g => g.transform.parent == null).ToList()) DestroyNow(go);
         CurrentScene = name;
         Build(build);
     }
@@ -167,7 +167,7 @@ public static class Engine
 
     static GameObject CloneTree(GameObject src, Dictionary<Object, Object> map, List<Component> clones)
     {
-        var go = new GameObject(src.name) { tag = src.tag, layer = src.layer };
+        var go = new GameObject(src.name) { tag = src.tag };
         if (!src.activeSelf) go.SetActive(false);
         map[src] = go;
         map[src.transform] = go.transform;

@@ -29,16 +29,15 @@ public static class Time
 /// <summary>Keys and pointer as the host sets them.</summary>
 public static class Input
 {
-    static HashSet<KeyCode> next = new HashSet<KeyCode>(), held = new HashSet<KeyCode>(), before = new HashSet<KeyCode>();
+    static HashSet<KeyCode> next = new HashSet<KeyCode>(), held = new HashSet<KeyCode>();
     public static Vector3 mousePosition { get; private set; }
-    /// <summary>Stand-in only: holds the key during the next frame (GetKey and GetKeyDown true in its Update).</summary>
+    /// <summary>Stand-in only: holds the key during the next frame (GetKey true in its Update).</summary>
     public static void PressKey(KeyCode key) => next.Add(key);
     /// <summary>Stand-in only: sets the pointer position in screen pixels.</summary>
     public static void SetMousePosition(Vector3 position) => mousePosition = position;
     public static bool GetKey(KeyCode key) => held.Contains(key);
-    public static bool GetKeyDown(KeyCode key) => held.Contains(key) && !before.Contains(key);
-    internal static void Advance() { before = held; held = next; next = new HashSet<KeyCode>(); }
-    internal static void Reset() { next.Clear(); held.Clear(); before.Clear(); mousePosition = Vector3.zero; }
+    internal static void Advance() { held = next; next = new HashSet<KeyCode>(); }
+    internal static void Reset() { next.Clear(); held.Clear(); mousePosition = Vector3.zero; }
 }
 
 public static class Screen
@@ -107,7 +106,6 @@ public static class PlayerPrefs
     public static void SetInt(string key, int value) => Set(key, value);
     public static void SetFloat(string key, float value) => Set(key, value);
     public static void SetString(string key, string value) => Set(key, value ?? "");
-    public static bool HasKey(string key) => Data.ContainsKey(key);
     public static void DeleteAll() { Data.Clear(); Save(); }
 
     public static void Save()

@@ -35,13 +35,11 @@ public class Behaviour : Component
 public class MonoBehaviour : Behaviour
 {
     internal List<Coroutine> engineRoutines = new List<Coroutine>();
-    internal List<Invocation> engineInvokes = new List<Invocation>();
 
     internal override void EngineReset()
     {
         base.EngineReset();
         engineRoutines = new List<Coroutine>();
-        engineInvokes = new List<Invocation>();
     }
 
     /// <summary>Runs the routine to its first yield now; it continues in the frame loop.</summary>
@@ -65,10 +63,7 @@ public class MonoBehaviour : Behaviour
         return StartCoroutine((IEnumerator)m.Invoke(this, null));
     }
 
-    /// <summary>Calls the named method after time seconds of scaled time.</summary>
-    public void Invoke(string methodName, float time) => engineInvokes.Add(new Invocation(methodName, Time.Now + time));
-
-    /// <summary>Frame loop: resumes coroutines whose wait is over, runs due invokes.</summary>
+    /// <summary>Frame loop: resumes coroutines whose wait is over.</summary>
     internal void EngineRunTimers()
     {
         foreach (var c in engineRoutines.ToArray())
@@ -77,23 +72,9 @@ public class MonoBehaviour : Behaviour
             if (!c.done && c.Ready) c.Step();
             if (c.done) engineRoutines.Remove(c);
         }
-        foreach (var i in engineInvokes.ToArray())
-        {
-            if (engineDead) return;
-            if (!engineInvokes.Contains(i) || Time.Now + 1e-5 < i.at) continue;
-            engineInvokes.Remove(i);
-            Engine.Call(this, i.method);
-        }
     }
 
     internal void EngineStopRoutines() { foreach (var c in engineRoutines) c.done = true; engineRoutines.Clear(); }
-}
-
-internal class Invocation
-{
-    public readonly string method;
-    public readonly double at;
-    public Invocation(string method, double at) { this.method = method; this.at = at; }
 }
 
 public class WaitForSeconds

@@ -25,12 +25,6 @@ public class Object
     /// <summary>Destroys a GameObject or a component at the end of this frame, or t seconds (scaled) from now.</summary>
     public static void Destroy(Object obj, float t = 0f) => Engine.QueueDestroy(obj, t);
 
-    public static void DontDestroyOnLoad(Object target)
-    {
-        var go = target as GameObject ?? (target as Component)?.gameObject;
-        if (go != null) go.transform.root.gameObject.engineKeep = true;
-    }
-
     public static Object FindObjectOfType(Type type) => FindObjectsOfType(type).FirstOrDefault();
     public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
     public static T[] FindObjectsOfType<T>() where T : Object => (T[])FindObjectsOfType(typeof(T));
@@ -59,11 +53,10 @@ public class Object
 public sealed class GameObject : Object
 {
     internal readonly List<Component> engineComponents = new List<Component>();
-    internal bool engineAsset, engineKeep; // asset: a prefab, not in the scene; keep: DontDestroyOnLoad root
+    internal bool engineAsset; // a prefab, not in the scene
     bool active = true;
 
     public string tag { get; set; } = "Untagged";
-    public int layer { get; set; }
     public Transform transform { get; }
     public GameObject gameObject => this;
 
@@ -111,25 +104,22 @@ public sealed class GameObject : Object
     {
         if (!inactive && !active) yield break;
         foreach (var c in engineComponents.Where(type.IsInstanceOfType)) yield return c;
-        foreach (Transform child in transform)
+        foreach (var child in transform.engineChildren.ToList())
             foreach (var c in child.gameObject.InChildren(type, inactive)) yield return c;
     }
 
     /// <summary>Calls the named method (any visibility) on every MonoBehaviour of this object.</summary>
-    public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+    public void SendMessage(string methodName, object value = null)
     {
         bool received = false;
         foreach (var mb in engineComponents.OfType<MonoBehaviour>().ToArray())
             received |= Engine.Call(mb, methodName, new[] { value });
-        if (!received && options == SendMessageOptions.RequireReceiver)
-            Debug.LogError($"SendMessage {methodName} has no receiver! ({name})");
+        if (!received) Debug.LogError($"SendMessage {methodName} has no receiver! ({name})");
     }
-    public void SendMessage(string methodName, SendMessageOptions options) => SendMessage(methodName, null, options);
 
     public static GameObject Find(string name) => Engine.scene.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
     public static GameObject FindGameObjectWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
     public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.scene.Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
-    public bool CompareTag(string tag) => this.tag == tag;
 }
 
 public class Component : Object
@@ -139,7 +129,6 @@ public class Component : Object
     public Transform transform => engineGo?.transform;
     public override string name { get => gameObject.name; set => engineGo.name = value; }
     public string tag { get => gameObject.tag; set => engineGo.tag = value; }
-    public bool CompareTag(string tag) => gameObject.tag == tag;
 
     public Component GetComponent(Type type) => gameObject.GetComponent(type);
     public T GetComponent<T>() => gameObject.GetComponent<T>();
@@ -148,12 +137,11 @@ public class Component : Object
     public T GetComponentInChildren<T>(bool includeInactive = false) => gameObject.GetComponentInChildren<T>(includeInactive);
     public Component[] GetComponentsInChildren(Type type, bool includeInactive = false) => gameObject.GetComponentsInChildren(type, includeInactive);
     public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObject.GetComponentsInChildren<T>(includeInactive);
-    public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => gameObject.SendMessage(methodName, value, options);
-    public void SendMessage(string methodName, SendMessageOptions options) => gameObject.SendMessage(methodName, null, options);
+    public void SendMessage(string methodName, object value = null) => gameObject.SendMessage(methodName, value);
 }
 
 /// <summary>Position, rotation and scale relative to the parent; world values compose the parents' TRS.</summary>
-public class Transform : Component, IEnumerable
+public class Transform : Component
 {
     Transform parentT;
     internal readonly List<Transform> engineChildren = new List<Transform>();
@@ -180,11 +168,9 @@ public class Transform : Component, IEnumerable
         get => parentT == null ? localRotation : parentT.rotation * localRotation;
         set => localRotation = parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value;
     }
-    public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
     public Vector3 lossyScale => parentT == null ? localScale : Vector3.Scale(parentT.lossyScale, localScale);
 
-    public void Translate(Vector3 translation, Space relativeTo = Space.Self) =>
-        position += relativeTo == Space.World ? translation : rotation * translation;
+    public void Translate(Vector3 translation) => position += rotation * translation;
 
     /// <summary>Sets the parent keeping the world position, rotation and scale.</summary>
     public Transform parent { get => parentT; set => SetParent(value, true); }
@@ -208,15 +194,4 @@ public class Transform : Component, IEnumerable
     }
 
     public Transform root => parentT == null ? this : parentT.root;
-
-    /// <summary>Finds a child (inactive too) by name, or a path of names separated by '/'.</summary>
-    public Transform Find(string path)
-    {
-        Transform t = this;
-        foreach (var part in path.Split('/'))
-            if ((t = t.engineChildren.FirstOrDefault(c => c.name == part)) == null) return null;
-        return t;
-    }
-
-    public IEnumerator GetEnumerator() => engineChildren.ToList().GetEnumerator();
 }

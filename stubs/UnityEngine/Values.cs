@@ -35,15 +35,11 @@ public struct Vector3
     public static Vector3 zero => new Vector3(0, 0, 0);
     public static Vector3 one => new Vector3(1, 1, 1);
     public static Vector3 right => new Vector3(1, 0, 0);
-    public static Vector3 left => new Vector3(-1, 0, 0);
     public static Vector3 up => new Vector3(0, 1, 0);
-    public static Vector3 down => new Vector3(0, -1, 0);
     public static Vector3 forward => new Vector3(0, 0, 1);
     public float magnitude => Mathf.Sqrt(x * x + y * y + z * z);
     public Vector3 normalized => magnitude > 1e-5f ? this / magnitude : zero;
-    public static float Distance(Vector3 a, Vector3 b) => (a - b).magnitude;
     public static Vector3 Scale(Vector3 a, Vector3 b) => new Vector3(a.x * b.x, a.y * b.y, a.z * b.z);
-    public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a + (b - a) * Mathf.Clamp01(t);
     public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDelta)
     {
         Vector3 d = target - current;
@@ -78,21 +74,7 @@ public struct Quaternion
     // Unity order: rotate around z, then x, then y.
     public static Quaternion Euler(float x, float y, float z) =>
         AngleAxis(y, Vector3.up) * AngleAxis(x, Vector3.right) * AngleAxis(z, Vector3.forward);
-    public static Quaternion Euler(Vector3 e) => Euler(e.x, e.y, e.z);
     public static Quaternion Inverse(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
-
-    public Vector3 eulerAngles
-    {
-        get
-        {
-            float sx = Mathf.Clamp(2 * (w * x - y * z), -1, 1);
-            float ex = (float)System.Math.Asin(sx);
-            float ey = Mathf.Atan2(2 * (w * y + x * z), 1 - 2 * (x * x + y * y));
-            float ez = Mathf.Atan2(2 * (w * z + x * y), 1 - 2 * (x * x + z * z));
-            return new Vector3(Deg(ex), Deg(ey), Deg(ez));
-        }
-    }
-    static float Deg(float rad) { float d = rad * Mathf.Rad2Deg % 360f; return d < 0 ? d + 360f : d; }
 
     public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
     {
@@ -143,7 +125,6 @@ public static class Mathf
     public const float PI = (float)System.Math.PI;
     public const float Deg2Rad = PI / 180f;
     public const float Rad2Deg = 180f / PI;
-    public static float Abs(float f) => System.Math.Abs(f);
     public static float Clamp(float v, float min, float max) => v < min ? min : v > max ? max : v;
     public static float Clamp01(float v) => Clamp(v, 0, 1);
     public static float Sqrt(float f) => (float)System.Math.Sqrt(f);
@@ -163,5 +144,3 @@ public static class Random
 }
 
 public enum KeyCode { None = 0, Escape = 27 }
-public enum Space { World, Self }
-public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }

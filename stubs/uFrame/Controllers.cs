@@ -97,8 +97,6 @@ namespace UFrame
             {
                 _container = null;
                 ActiveSceneManager = null;
-                LoadingMessage = null;
-                LoadingProgress = 0f;
             };
         }
 
@@ -108,8 +106,6 @@ namespace UFrame
         }
 
         public static SceneManager ActiveSceneManager { get; set; }
-        public static string LoadingMessage { get; private set; }
-        public static float LoadingProgress { get; private set; }
 
         public virtual void Awake()
         {
@@ -122,15 +118,9 @@ namespace UFrame
 
         private static IEnumerator LoadScene(SceneManager sceneManager)
         {
-            LoadingProgress = 0f;
             sceneManager.OnLoading();
-            var load = sceneManager.Load((message, progress) =>
-            {
-                LoadingMessage = message;
-                LoadingProgress = progress;
-            });
+            var load = sceneManager.Load((message, progress) => { });
             while (load != null && load.MoveNext()) yield return load.Current;
-            LoadingProgress = 1f;
             sceneManager.OnLoaded();
         }
 

@@ -167,7 +167,6 @@ namespace UFrame
     /// <summary>A view model command: Execute runs the controller's handler, then tells observers.</summary>
     public interface ICommand
     {
-        object Sender { get; }
         void Execute(object argument);
         /// <summary>Called with the argument after each execution (BindCommandExecuted).</summary>
         IDisposable OnExecuted(Action<object> executed);
@@ -176,8 +175,6 @@ namespace UFrame
     public abstract class CommandBase : ICommand
     {
         private readonly Listeners<object> _executed = new Listeners<object>();
-
-        public abstract object Sender { get; }
 
         public void Execute(object argument)
         {
@@ -204,8 +201,6 @@ namespace UFrame
             _handler = handler;
         }
 
-        public override object Sender { get { return _sender; } }
-
         protected override void Invoke(object argument)
         {
             if (_handler != null) _handler(_sender);
@@ -223,8 +218,6 @@ namespace UFrame
             _handler = handler;
         }
 
-        public override object Sender { get { return _sender; } }
-
         protected override void Invoke(object argument)
         {
             if (_handler != null) _handler(_sender, ConvertArgument(argument));
@@ -240,37 +233,22 @@ namespace UFrame
         }
     }
 
-    /// <summary>Metadata of one bindable property (a P&lt;T&gt; or a ModelCollection&lt;T&gt;).</summary>
+    /// <summary>Metadata of one bindable property (a P&lt;T&gt; or a ModelCollection&lt;T&gt;); nothing here reads it.</summary>
     public class ViewModelPropertyInfo
     {
         public ViewModelPropertyInfo(object property, bool isElementProperty, bool isCollectionProperty,
             bool isEnum = false, bool isComputed = false)
         {
-            Property = property;
-            IsElementProperty = isElementProperty;
-            IsCollectionProperty = isCollectionProperty;
-            IsEnum = isEnum;
-            IsComputed = isComputed;
         }
-
-        public object Property { get; private set; }
-        public bool IsElementProperty { get; private set; }
-        public bool IsCollectionProperty { get; private set; }
-        public bool IsEnum { get; private set; }
-        public bool IsComputed { get; private set; }
     }
 
-    /// <summary>Metadata of one command.</summary>
+    /// <summary>Metadata of one command; nothing here reads it.</summary>
     public class ViewModelCommandInfo
     {
         public ViewModelCommandInfo(string name, ICommand command)
         {
-            Name = name;
-            Command = command;
         }
 
-        public string Name { get; private set; }
-        public ICommand Command { get; private set; }
         public Type ParameterType { get; set; }
     }
 

@@ -99,7 +99,7 @@ public class FightTests : GameTest
         Assert.Same(zombie.gameObject, bullet.FollowPoint);
         var start = bullet.transform.position;
         Run("wait 1");
-        Assert.True(Vector3.Distance(bullet.transform.position, zombie.transform.position) < Vector3.Distance(start, zombie.transform.position) - 1);
+        Assert.True((bullet.transform.position - zombie.transform.position).magnitude < (start - zombie.transform.position).magnitude - 1);
         WaitUntil(() => bullet == null);
         Assert.NotNull(One<SoldierFlyBulletExpolosionView>());
         Run("wait 0.1");

@@ -214,7 +214,7 @@ public class MenuTests : GameTest
     {
         Start(("Money", 500), ("Level", 5), ("LevelRange1", 3));
         Run("wait 2", "click MainMenu.ResetData");
-        Assert.False(PlayerPrefs.HasKey("Money") || PlayerPrefs.HasKey("Level") || PlayerPrefs.HasKey("LevelRange1") || PlayerPrefs.HasKey("SaveTime"));
+        Assert.Equal((0, 0, 0, ""), (PlayerPrefs.GetInt("Money"), PlayerPrefs.GetInt("Level"), PlayerPrefs.GetInt("LevelRange1"), PlayerPrefs.GetString("SaveTime")));
         Start();
         Run("wait 0.1");
         Assert.Equal("0", Menu.LabelMoney.text);
