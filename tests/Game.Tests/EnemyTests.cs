@@ -50,17 +50,6 @@ public class EnemyTests : GameTest
     }
 
     [Fact]
-    public void TheLevelFailsWhenTheBaseHealthReachesZero()
-    {
-        Play(1);
-        WaitUntil(() => Player.Health <= 0, 150);
-        Run("wait 1.1");
-        Assert.Equal("gameover_failed", Find<PlaySystemLevelManagerView>("PlaySystemLevelManager").PassorNotPass.spriteName);
-        Assert.Equal(0, Time.timeScale);
-        Assert.Equal("0", Find<PlayerHUDView>("PlayerHUD").RemainingHealth.text);
-    }
-
-    [Fact]
     public void TheHealerHealsZombiesInItsRangeWhileItsSkillIsOn()
     {
         Play(7);

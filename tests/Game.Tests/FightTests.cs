@@ -51,7 +51,7 @@ public class FightTests : GameTest
         Run("wait 0.2");
         Assert.Equal((10f, 80f), (zombie.Enemy.Health, soldier.SoldierMelee.Health));
 
-        soldier.SoldierMelee.Health = 5;
+        Run("click SoldierMelee(Clone).ExecuteApplyDamage 75");
         WaitUntil(() => soldier == null);
         Assert.NotNull(GameHost.Find("SoldierDead(Clone)"));
     }

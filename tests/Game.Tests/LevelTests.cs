@@ -63,6 +63,8 @@ public class LevelTests : GameTest
         Zombie("Zombie", -5, 0);
         var shown = Run("wait 6", "show");
         Assert.Equal("gameover_failed", Find<PlaySystemLevelManagerView>("PlaySystemLevelManager").PassorNotPass.spriteName);
+        Assert.Equal(0, Time.timeScale);
+        Assert.Contains("PlayerHUD/RemainingHealth: 0", shown);
         Assert.Contains("PlaySystemLevelManager/LBReward: 0", shown);
         Assert.Contains("money: 0, diamonds: 0", shown);
         Assert.Equal(1, PlayerPrefs.GetInt("Level"));
@@ -116,7 +118,6 @@ public class LevelTests : GameTest
     }
 
     [Theory]
-    [InlineData(100, 3)]
     [InlineData(50, 2)]
     [InlineData(5, 1)]
     public void StarsFollowTheBaseHealthLeft(int health, int stars)

@@ -22,20 +22,12 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void MenuSceneLoadsAndSetsStartGameCheck()
-    {
-        Start();
-        Assert.False(ZombieExtentionSingleton.Instance.StartGameCheck);
-        Run("wait 2.5");
-        Assert.Equal(GameHost.MenuScene, Engine.CurrentScene);
-        Assert.True(ZombieExtentionSingleton.Instance.StartGameCheck);
-    }
-
-    [Fact]
     public void J1_StartPlaysTheIntroAndAReturnGoesStraightToTheMap()
     {
         Start(("Money", 500), ("Diamonds", 7), ("StartFirstGame", 1));
+        Assert.False(ZombieExtentionSingleton.Instance.StartGameCheck);
         Run("wait 3.5");
+        Assert.True(ZombieExtentionSingleton.Instance.StartGameCheck);
         Assert.Equal(5f, Menu.TPDoor.transform.localPosition.y);
         Assert.Equal(0f, Menu.MapScreen.transform.localScale.x);
         Assert.Equal("500", Menu.LabelMoney.text);
@@ -238,9 +230,13 @@ public class MenuTests : GameTest
         Assert.Equal("Play_music Play_buttonOn", buttons.MusicBtn.spriteName + " " + buttons.BgMusicBtn.spriteName);
         Assert.Equal(0f, AudioController.GetCategoryVolume("Sound"));
 
-        Start();
-        Assert.Equal(0.4f, AudioController.GetCategoryVolume("Music"));
-        Assert.Equal(0.7f, AudioController.GetCategoryVolume("Sound"));
+        // The menu loads again with other saved volumes; they equal the sliders' start values, so
+        // only VolumeValueStoring applies them as the scene wakes.
+        PlayerPrefs.SetFloat("MusicVolume", 1);
+        PlayerPrefs.SetFloat("SoundVolume", 1);
+        Engine.LoadScene(GameHost.MenuScene);
+        Assert.Equal(1f, AudioController.GetCategoryVolume("Music"));
+        Assert.Equal(1f, AudioController.GetCategoryVolume("Sound"));
     }
 
     [Fact]
