@@ -1,6 +1,7 @@
 /// <summary>
 /// Troop screen: selects the lane (and its y for the buy buttons), buys a soldier into the
-/// selected lane's queue with the soldier money, and spawns a queued soldier into its collection (the view then makes its view).
+/// selected lane's queue with the soldier money, and spawns a queued soldier into its collection
+/// (the view then makes its view).
 /// </summary>
 public class CreateSoldierManagerController : CreateSoldierManagerControllerBase
 {

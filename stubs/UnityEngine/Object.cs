@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine): Object, GameObject, Component and Transform.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
