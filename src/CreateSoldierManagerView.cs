@@ -82,8 +82,15 @@ public class CreateSoldierManagerView : CreateSoldierManagerViewViewBase
         lbSoldierRangePrice.text = _SoldierRangePrice.ToString();
         lbSoldierFlyPrice.text = _SoldierFlyPrice.ToString();
         lbSoldierBombPrice.text = _SoldierBombPrice.ToString();
-        // Price colours are refreshed whenever the buy money changes, not every frame.
+        // Price colours are refreshed whenever the buy money changes, not every frame, until the
+        // view is destroyed.
         ZombieExtentionSingleton.Instance.MoneyForBuySoldierChangedNotification += UpdatePriceSoldier;
+    }
+
+    public override void OnDestroy()
+    {
+        base.OnDestroy();
+        ZombieExtentionSingleton.Instance.MoneyForBuySoldierChangedNotification -= UpdatePriceSoldier;
     }
 
     #region Range
@@ -760,9 +767,9 @@ public class CreateSoldierManagerView : CreateSoldierManagerViewViewBase
     {
         // Using the near clip plane as depth keeps the converted point in front of the camera.
         Vector3 p = mainCamera.ViewportToWorldPoint(new Vector3(x, y, mainCamera.nearClipPlane));
-        // The world x and y are applied as a local position, and z is forced to 0 so the arrow
-        // stays on the UI plane.
-        ArrowLaneSelect.transform.localPosition = new Vector3(p.x, p.y, 0f);
+        // The world x and y are applied as the arrow's world position, and z is forced to 0 so the
+        // arrow stays on the UI plane.
+        ArrowLaneSelect.transform.position = new Vector3(p.x, p.y, 0f);
     }
     #endregion
     #region Buy Soldier / Update Price

@@ -10,16 +10,16 @@ public class EscapeToQuit : MonoBehaviour
 	}
 
 	/// <summary>
-	/// GetKey fires every frame while Escape is held, so the message repeats.
+	/// GetKeyDown fires once per press, so a held Escape sends one message.
 	/// </summary>
 	void Update ()
     {
         // With the map hidden Escape quits; with it shown, Escape goes back to the menu.
-        if(Input.GetKey(KeyCode.Escape) && MapScreen.transform.localScale.x == 0)
+        if(Input.GetKeyDown(KeyCode.Escape) && MapScreen.transform.localScale.x == 0)
         {
             MainMenuView.SendMessage("ButtonQuit");
         }
-        else if (Input.GetKey(KeyCode.Escape) && MapScreen.transform.localScale.x != 0)
+        else if (Input.GetKeyDown(KeyCode.Escape) && MapScreen.transform.localScale.x != 0)
         {
             MainMenuView.SendMessage("ButtonMenu");
         }

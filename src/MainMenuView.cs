@@ -359,8 +359,8 @@ public class MainMenuView : MainMenuViewViewBase
     public void DiamondsChange(int diamonds)
     {
         // If the team-info tutorial is open, the upgrade tutorial waits until its close button is
-        // clicked; otherwise it is shown right away.
-        if (ZombieSaveGame.Instance.Diamonds >= 2 && !checkTeamInfoTutorial)
+        // clicked; otherwise, or with no close button left to click, it is shown right away.
+        if (ZombieSaveGame.Instance.Diamonds >= 2 && (!checkTeamInfoTutorial || GameObject.FindGameObjectWithTag("ButtonTeamInfoClose") == null))
         {    
             AddUpgradeTutorial();
         }

@@ -29,7 +29,7 @@ public class MapMenuView : MapMenuViewViewBase
 
     /// <summary>
     /// Subscribes to money changes so team-info and upgrade availability are rechecked whenever the
-    /// balance moves.
+    /// balance moves, until the view is destroyed.
     /// </summary>
     public override void Start()
     {
@@ -38,6 +38,12 @@ public class MapMenuView : MapMenuViewViewBase
         ZombieSaveGame.Instance.MoneyChangedNotification += UpdateMoney;
         LabelMoney.text = ZombieSaveGame.Instance.Money.ToString();
         LabelDiamonds.text = ZombieSaveGame.Instance.Diamonds.ToString();
+    }
+
+    public override void OnDestroy()
+    {
+        base.OnDestroy();
+        ZombieSaveGame.Instance.MoneyChangedNotification -= UpdateMoney;
     }
 
     public void UpdateMoney(int money)

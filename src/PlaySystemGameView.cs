@@ -42,6 +42,14 @@ public class PlaySystemGameView : PlaySystemGameViewViewBase
         ZombieExtentionSingleton.Instance.MoneyForBuySoldierChangedNotification += MoneyForBuySoldierUpdate;
     }
 
+    public override void OnDestroy()
+    {
+        base.OnDestroy();
+        ZombieSaveGame.Instance.MoneyChangedNotification -= UpdateMoneyToLabel;
+        ZombieSaveGame.Instance.DiamondsChangedNotification -= UpdateDiamondsToLabel;
+        ZombieExtentionSingleton.Instance.MoneyForBuySoldierChangedNotification -= MoneyForBuySoldierUpdate;
+    }
+
     public void MoneyForBuySoldierUpdate(int money)
     {
         lbMoneyForBuySoldier.text = ZombieExtentionSingleton.Instance.MoneyForBuySoldier.ToString();

@@ -135,7 +135,7 @@ public class PlaySystemLevelManagerView : PlaySystemLevelManagerViewViewBase
             // Adds 1000/_TimeToPassLevel per second; for example, with 60000 the bar fills by
             // about 0.0167 each second.
             SliderTime.value += 1000f / _TimeToPassLevel;
-        });
+        }).DisposeWith(gameObject);
         ZombieGoogleAnalyticsEvent.GoogleAnalyticsScreenHit(_Level.ToString());
     }
 

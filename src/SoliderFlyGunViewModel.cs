@@ -294,10 +294,11 @@ public class SoliderFlyGunViewModel : SoliderFlyGunViewModelBase
     }
     /// <summary>
     /// Sets the back-reference on every bullet added to Bullet, and OfType skips items of other
-    /// types. Removed bullets are not touched here.
+    /// types. Removals and resets add nothing, and removed bullets are not touched here.
     /// </summary>
     protected override void BulletCollectionChanged(System.Collections.Specialized.NotifyCollectionChangedEventArgs args)
     {
+            if (args.NewItems == null) return;
             foreach (var item in args.NewItems.OfType<SoldierFlyBulletViewModel>()) item.ParentSoliderFlyGun = this;
     }
 

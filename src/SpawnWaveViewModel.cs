@@ -434,10 +434,11 @@ public class SpawnWaveViewModel : SpawnWaveViewModelBase
     }
     /// <summary>
     /// Sets ParentSpawnWave on each enemy added to Enemy, and OfType skips items of other types.
-    /// Enemies removed from the collection keep their link.
+    /// Removals and resets add nothing; enemies removed from the collection keep their link.
     /// </summary>
     protected override void EnemyCollectionChanged(System.Collections.Specialized.NotifyCollectionChangedEventArgs args)
     {
+            if (args.NewItems == null) return;
             foreach (var item in args.NewItems.OfType<EnemyViewModel>()) item.ParentSpawnWave = this;
     }
     #endregion

@@ -10,8 +10,8 @@ public class TombStoneController : TombStoneControllerBase
 {
 	/// <summary>
 	/// After a 500 ms delay, sets ShouldCreateEnemy every Cooldown milliseconds. Cooldown is read
-	/// once when the interval starts, so later changes to it do not change the period. Neither
-	/// subscription is disposed here, so both keep running after the tombstone dies.
+	/// once when the interval starts, so later changes to it do not change the period. Both
+	/// subscriptions end with the tombstone's model, once no view shows it.
 	/// </summary>
 	public override void InitializeTombStone(TombStoneViewModel tombStone)
 	{
@@ -22,8 +22,8 @@ public class TombStoneController : TombStoneControllerBase
                    .Subscribe(l =>
                    {
                        tombStone.ShouldCreateEnemy = true;
-                   });
-           });
+                   }).DisposeWith(tombStone);
+           }).DisposeWith(tombStone);
     }
 
     public override void CreateEnemy(TombStoneViewModel tombStone)

@@ -29,15 +29,16 @@ public static class Time
 /// <summary>Keys and pointer as the host sets them.</summary>
 public static class Input
 {
-    static HashSet<KeyCode> next = new HashSet<KeyCode>(), held = new HashSet<KeyCode>();
+    static HashSet<KeyCode> next = new HashSet<KeyCode>(), held = new HashSet<KeyCode>(), before = new HashSet<KeyCode>();
     public static Vector3 mousePosition { get; private set; }
-    /// <summary>Stand-in only: holds the key during the next frame (GetKey true in its Update).</summary>
+    /// <summary>Stand-in only: holds the key during the next frame (GetKey true in its Update, GetKeyDown too unless held the frame before).</summary>
     public static void PressKey(KeyCode key) => next.Add(key);
     /// <summary>Stand-in only: sets the pointer position in screen pixels.</summary>
     public static void SetMousePosition(Vector3 position) => mousePosition = position;
     public static bool GetKey(KeyCode key) => held.Contains(key);
-    internal static void Advance() { held = next; next = new HashSet<KeyCode>(); }
-    internal static void Reset() { next.Clear(); held.Clear(); mousePosition = Vector3.zero; }
+    public static bool GetKeyDown(KeyCode key) => held.Contains(key) && !before.Contains(key);
+    internal static void Advance() { before = held; held = next; next = new HashSet<KeyCode>(); }
+    internal static void Reset() { next.Clear(); held.Clear(); before.Clear(); mousePosition = Vector3.zero; }
 }
 
 public static class Screen

@@ -279,6 +279,8 @@ namespace UFrame
     public class ViewModel
     {
         private List<IDisposable> _disposables;
+        /// <summary>The bound views showing this model.</summary>
+        internal int Views;
 
         public ViewModel()
         {

@@ -16,7 +16,7 @@ namespace UFrame
     /// <summary>
     /// A MonoBehaviour showing one view model. Its model is created on first use (CreateModel, then
     /// InitializeViewModel copies the inspector seeds); Start binds it unless it is bound already;
-    /// OnDestroy disposes every binding.
+    /// OnDestroy disposes every binding, and unbinds the model once no bound view shows it.
     /// </summary>
     public class ViewBase : MonoBehaviour
     {
@@ -73,7 +73,8 @@ namespace UFrame
                 if (state.Bound && !ReferenceEquals(old, value))
                 {
                     DisposeBindings();
-                    if (value != null) Bind();
+                    Release(old);
+                    if (value != null) { value.Views++; Bind(); }
                 }
             }
         }
@@ -90,13 +91,20 @@ namespace UFrame
         public virtual void OnDestroy()
         {
             DisposeBindings();
+            if (Framework.Bound) Release(Framework.Model);
         }
 
         internal void BindIfNeeded()
         {
             if (Framework.Bound || ViewModelObject == null) return;
             Framework.Bound = true;
+            ViewModelObject.Views++;
             Bind();
+        }
+
+        private static void Release(ViewModel model)
+        {
+            if (model != null && --model.Views == 0) model.Unbind();
         }
 
         /// <summary>Creates this view's model; the generated views ask their controller.</summary>

@@ -77,11 +77,14 @@ public class EnemyTests : GameTest
     {
         Play(9);
         Run("wait 12");
-        Assert.Equal(2, Find<TombStoneView>("TombStone").TombStone.Enemy.Count);
+        var tomb = Find<TombStoneView>("TombStone").TombStone;
+        Assert.Equal(2, tomb.Enemy.Count);
         var risen = Zombies.Where(z => z.name == "Enemy(Clone)").ToList();
         Assert.Equal(2, risen.Count);
         Assert.Equal(Zombies.Length, ZombieExtentionSingleton.Instance.NumbersZombie);
         Assert.All(risen, z => Assert.True(z.transform.position.x < 5 && z.transform.position.y == PlaySceneBuilder.LaneY[1]));
+        Run("click PlaySystemGame.ExecuteBackToMenu", "wait 11");
+        Assert.False(tomb.ShouldCreateEnemy); // its spawn timer ended with its scene
     }
 
     [Theory]

@@ -1,5 +1,10 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
+using Object = UnityEngine.Object;
 
 public class LevelTests : GameTest
 {
@@ -15,6 +20,11 @@ public class LevelTests : GameTest
 
     static PlayerView Base { get { return Object.FindObjectOfType<PlayerView>(); } }
 
+    // The objects whose handlers a singleton's change events hold.
+    static IEnumerable<object> Listeners(object singleton) =>
+        singleton.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+            .Select(f => f.GetValue(singleton)).OfType<Delegate>().SelectMany(d => d.GetInvocationList()).Select(d => d.Target);
+
     static EnemyView Zombie(string prefab, float x, int lane)
     {
         var go = (GameObject)Object.Instantiate(Prefabs.Get(prefab), new Vector3(x, PlaySceneBuilder.LaneY[lane], 0), Quaternion.identity);
@@ -25,6 +35,7 @@ public class LevelTests : GameTest
     public void PauseStopsTimeResumeRestartsItAndTheLeaveButtonsLoadTheirScenes()
     {
         Play(3);
+        var slider = Find<PlaySystemLevelManagerView>("PlaySystemLevelManager").SliderTime;
         Run("click PlaySystemGame.PauseGame", "wait 1.5");
         Assert.Equal(0, Time.timeScale);
         Run("click PlaySystemGame.ResumeGameEffect", "wait 0.5");
@@ -37,6 +48,11 @@ public class LevelTests : GameTest
         Assert.Equal(("PlaySceneManagerLevel1", 1f), (Engine.CurrentScene, Time.timeScale));
         Run("click PlaySystemGame.PauseGame", "click PlaySystemGame.ExecuteBackToMenu");
         Assert.Equal((GameHost.MenuScene, 1f), (Engine.CurrentScene, Time.timeScale));
+        float left = slider.value;
+        Run("wait 2");
+        Assert.Equal(left, slider.value); // the left level's clock stopped with its scene
+        // No view of a left scene still listens to the saved money or the level's purse.
+        Assert.All(Listeners(ZombieSaveGame.Instance).Concat(Listeners(ZombieExtentionSingleton.Instance)), t => Assert.False(t is Object o && o == null));
     }
 
     [Fact]

@@ -187,7 +187,9 @@ public class MenuTests : GameTest
     public void J9_EscapeOnTheMapGoesBackToTheMenu()
     {
         Start();
-        Run("wait 3", "click MainMenu.ButtonPlay", "wait 6", "key Escape", "wait 7");
+        Run("wait 3", "click MainMenu.ButtonPlay", "wait 6");
+        for (int i = 0; i < 300 && Menu.MapScreen.transform.localScale.x != 0; i++) Run("key Escape"); // held until the map is gone
+        Run("key Escape", "wait 7");
         Assert.Equal(1f, Menu.StartScreen.transform.localScale.x);
         Assert.False(Menu.QuitScreen.activeSelf);
     }

@@ -50,9 +50,10 @@ public class TroopTests : GameTest
     public void SelectLaneMovesTheArrowAndSetsTheLaneTheBuyButtonSpawnsOn()
     {
         Play(("Money", 100));
+        GameHost.Find("UI Root").transform.localScale = new Vector3(0.5f, 0.5f, 1); // as the UI kit's root scales itself
         Run("click CreateSoldierManager.SelectLaneThree");
         Assert.Equal(EnumLaneType.Three, Troops.CreateSoldierManager.eLaneType);
-        var arrow = Troops.ArrowLaneSelect.transform.localPosition;
+        var arrow = Troops.ArrowLaneSelect.transform.position;
         Assert.Equal(-4.444f, arrow.x, 2);
         Assert.Equal(-3f, arrow.y, 2);
         Run("click SoldierCreateMelee.Create");
