@@ -174,10 +174,10 @@ public class EnemyView : EnemyViewViewBase
         {
             isDead = true;
             ZombieExtentionSingleton.Instance.MoneyForBuySoldier += _MoneyForBuySoldier;
-            // The upgrade percentage is cast to int after dividing by 100, so values under 100 add
-            // nothing; e.g. MoneyDrop 5, amount 2 and value 200 give 5 + 5*2*2 = 25.
+            // The upgrade adds its percentage of MoneyDrop per level; e.g. MoneyDrop 5, amount 2 and
+            // value 200 give 5 + 5*2*200/100 = 25.
             int AddMoney = MoneyDrop + (MoneyDrop *
-                ZombieSaveGame.InstanceUpgrade.PlayMoneyDropAmount * (int)(ZombieGameConfig.Instance.ValueGoldDropAmountUpgrade / 100));
+                ZombieSaveGame.InstanceUpgrade.PlayMoneyDropAmount * ZombieGameConfig.Instance.ValueGoldDropAmountUpgrade / 100);
             if (MoneyDrop >= 0)
                 ZombieGetterandSetter.MoneyDrop += AddMoney;
             ZombieSaveGame.Instance.Money += AddMoney;

@@ -740,9 +740,7 @@ public class MainMenuView : MainMenuViewViewBase
     private void OpenDoorForAbout()
     {
         TPDoor.PlayForward();
-        // This removes from TPButtonGroup while the callback was added to TPButtonBack, so
-        // OpenDoorForAbout stays attached to TPButtonBack.
-        TPButtonGroup.RemoveOnFinished(new EventDelegate(this.OpenDoorForAbout));
+        TPButtonBack.RemoveOnFinished(new EventDelegate(this.OpenDoorForAbout));
     }
     
     public void ButtonBack()

@@ -23,13 +23,13 @@ public override void ReloadStateChanged(bool value)
     base.ReloadStateChanged(value);
     if(value)
     {
-        // The reload bar and animation start 200 ms after reload begins; if reload ends sooner,
-        // this timer still fires and turns the bar back on.
+        // The reload bar and animation start 200 ms after reload begins; a reload that ends sooner
+        // cancels them.
         Observable.Timer(TimeSpan.FromMilliseconds(200)).Subscribe(l =>
         {
             ReloadProgressTime.SetActive(true);
             animator.SetTrigger("Reload");
-        });    
+        }).DisposeWhenChanged(RPGGun._ReloadStateProperty);    
 
     }
     if(!value)

@@ -48,7 +48,7 @@ public void CoolDown(bool _draged)
         ButtonCollider.enabled = true;
         updateFillAmountSprite = false;
         uiSprite.fillAmount = 0;
-    });
+    }).DisposeWith(gameObject);
 }
 public override void Update()
 {

@@ -10,6 +10,8 @@ public GameObject Explosion;
 
 public GameObject Dead;
 public Animator animator;
+// Set at the first contact, so enemies entering in the same frame explode it once.
+private bool exploded;
 public override void Start()
 {
     base.Start();
@@ -24,6 +26,8 @@ public override void Bind()
     base.Bind();
     this.BindViewTrigger2DWith<EnemyView>(CollisionEventType.Enter, enemyView =>
          {
+             if (exploded) return;
+             exploded = true;
              // Both effects spawn at the current position before this object is destroyed.
              Instantiate(Explosion, this.gameObject.transform.position, Quaternion.identity);
              Instantiate(Dead, this.gameObject.transform.position, Quaternion.identity);

@@ -78,7 +78,7 @@ public override void Bind()
                         ExecutecmdMove();
                     }
                     
-                } );
+                } ).DisposeWith(gameObject);
              }
          }
          );

@@ -123,7 +123,7 @@ public override void Bind()
                         ExecutecmdMove();
                     }
                     
-                 } );    
+                 } ).DisposeWith(gameObject);    
              }
          }
     );
