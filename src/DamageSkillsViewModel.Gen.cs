@@ -12,7 +12,7 @@ using System;
 		public P<float> _RangeProperty;
 		protected CommandWithSenderAndArgument<DamageSkillsViewModel, float> _UpdateDamage;
 		protected CommandWithSenderAndArgument<DamageSkillsViewModel, float> _UpdateAOE;
-		protected CommandWithSender<DamageSkillsViewModel> awn;
+		protected CommandWithSender<DamageSkillsViewModel> _Command;
 	
 		public DamageSkillsViewModelBase(DamageSkillsControllerBase controller, bool initialize = true) : base((Controller)controller, initialize) {}
 		public DamageSkillsViewModelBase() : base() {}

@@ -39,7 +39,7 @@ public class DamageSkillsViewModel : DamageSkillsViewModelBase
         Command = new CommandWithSender<DamageSkillsViewModel>(this,ctx.Command );
     }
 
-    public virtual CommandWithSender<DamageSkillsViewModel> Command { get { return awn; } set { awn = value; } }
+    public virtual CommandWithSender<DamageSkillsViewModel> Command { get { return _Command; } set { _Command = value; } }
 
 
     /// <summary>

@@ -59,16 +59,16 @@ public class EnemyView : EnemyViewViewBase
     {
         // Each renderer turns red over 0.2 s, then DefaulValueColor fades it back to white over
         // another 0.2 s.
-        foreach (var ok in GetComponentsInChildren<SpriteRenderer>())
+        foreach (var spriteRenderer in GetComponentsInChildren<SpriteRenderer>())
         {
-            ok.DOColor(new Color(1, 0, 0, 1), 0.2f).OnComplete(DefaulValueColor);
+            spriteRenderer.DOColor(new Color(1, 0, 0, 1), 0.2f).OnComplete(DefaulValueColor);
         }
     }
     void DefaulValueColor()
     {
-        foreach (var ok in GetComponentsInChildren<SpriteRenderer>())
+        foreach (var spriteRenderer in GetComponentsInChildren<SpriteRenderer>())
         {
-            ok.DOColor(new Color(1, 1, 1, 1), 0.2f);
+            spriteRenderer.DOColor(new Color(1, 1, 1, 1), 0.2f);
         }
     }
 
@@ -215,18 +215,18 @@ public class EnemyView : EnemyViewViewBase
             if (MoneyDrop > 0)
             {
                 AudioController.Play("Coin");
-                GameObject s1 = NGUITools.AddChild(HUDRoot.go, HUDText);
-                s1.GetComponent<HUDText>().Add("+" + MoneyDrop.ToString() + " Gold", Color.white, 0f);
-                s1.AddComponent<UIFollowTarget>().target = clone.transform;
+                GameObject goldText = NGUITools.AddChild(HUDRoot.go, HUDText);
+                goldText.GetComponent<HUDText>().Add("+" + MoneyDrop.ToString() + " Gold", Color.white, 0f);
+                goldText.AddComponent<UIFollowTarget>().target = clone.transform;
             }
             //If __id = 100 => Là Pig
             else if (__id == 100)
             {
                 AudioController.Play("BoDoiDie");
                 //Show HUDText
-                GameObject s1 = NGUITools.AddChild(HUDRoot.go, HUDText);
-                s1.GetComponent<HUDText>().Add(MoneyDrop.ToString() + " Gold", Color.red, 0f);
-                s1.AddComponent<UIFollowTarget>().target = clone.transform;
+                GameObject goldText = NGUITools.AddChild(HUDRoot.go, HUDText);
+                goldText.GetComponent<HUDText>().Add(MoneyDrop.ToString() + " Gold", Color.red, 0f);
+                goldText.AddComponent<UIFollowTarget>().target = clone.transform;
             }
             AudioController.Play("ZDies");
         }
@@ -381,9 +381,9 @@ public class EnemyView : EnemyViewViewBase
                     if (HUDTextHealth)
                     {
                         animator.SetTrigger("Attack");
-                        GameObject s1 = NGUITools.AddChild(HUDRoot.go, HUDTextHealth);
-                        s1.GetComponent<HUDText>().Add("- 1 ♥", Color.white, 0f);
-                        s1.AddComponent<UIFollowTarget>().target = transform.transform;
+                        GameObject healthText = NGUITools.AddChild(HUDRoot.go, HUDTextHealth);
+                        healthText.GetComponent<HUDText>().Add("- 1 ♥", Color.white, 0f);
+                        healthText.AddComponent<UIFollowTarget>().target = transform.transform;
                     }
                 }).DisposeWith(gameObject);
             }

@@ -58,8 +58,8 @@ public class MainMenuView : MainMenuViewViewBase
     private int[] bonusDayInit = new int[7];
     private int bonusDay;
     private float tweenPositionMapDelay;
-    private int moneyChange;
-    private int diamondsChange;
+    private int lastMoney;
+    private int lastDiamonds;
     
     public GameObject TeamInfoTutorial;
     public GameObject UpgradeTutorial;
@@ -289,10 +289,10 @@ public class MainMenuView : MainMenuViewViewBase
         ZombieSaveGame.Instance.MoneyChangedNotification += PrizesMoneyChange;
         ZombieSaveGame.Instance.DiamondsChangedNotification += PrizesDiamondsChange;
         
-        moneyChange = ZombieSaveGame.Instance.Money;
-        diamondsChange = ZombieSaveGame.Instance.Diamonds;
+        lastMoney = ZombieSaveGame.Instance.Money;
+        lastDiamonds = ZombieSaveGame.Instance.Diamonds;
         // Self-assignment fires PrizesMoneyChange and PrizesDiamondsChange so the labels show the
-        // saved totals; moneyChange and diamondsChange were set first, so this call adds zero to
+        // saved totals; lastMoney and lastDiamonds were set first, so this call adds zero to
         // the collectors.
         ZombieSaveGame.Instance.Money = ZombieSaveGame.Instance.Money;
         ZombieSaveGame.Instance.Diamonds = ZombieSaveGame.Instance.Diamonds;
@@ -316,14 +316,14 @@ public class MainMenuView : MainMenuViewViewBase
         LabelMoney.text = ZombieSaveGame.Instance.Money.ToString();
         // Only increases count toward the collector: a drop from 500 to 300 adds nothing, a rise
         // from 300 to 450 adds 150. A negative collector value is never added to.
-        if (moneyChange <= ZombieSaveGame.Instance.Money)
+        if (lastMoney <= ZombieSaveGame.Instance.Money)
         {
             if (ZombieSaveGame.InstancePrizes.PrizesMoneyCollector >= 0)
-                ZombieSaveGame.InstancePrizes.PrizesMoneyCollector += ZombieSaveGame.Instance.Money - moneyChange;
+                ZombieSaveGame.InstancePrizes.PrizesMoneyCollector += ZombieSaveGame.Instance.Money - lastMoney;
         }
         // The baseline moves on every notification, spending included, so the next gain is
         // measured from the current balance.
-        moneyChange = ZombieSaveGame.Instance.Money;
+        lastMoney = ZombieSaveGame.Instance.Money;
     }
     
     private void PrizesDiamondsChange(int diamonds)
@@ -331,13 +331,13 @@ public class MainMenuView : MainMenuViewViewBase
         LabelDiamonds.text = ZombieSaveGame.Instance.Diamonds.ToString();
         // Same rule as for money: only a rise is added, and only while the collector is not
         // negative.
-        if (diamondsChange <= ZombieSaveGame.Instance.Diamonds)
+        if (lastDiamonds <= ZombieSaveGame.Instance.Diamonds)
             {
             if (ZombieSaveGame.InstancePrizes.PrizesDiamondsCollector >= 0)
-                    ZombieSaveGame.InstancePrizes.PrizesDiamondsCollector += ZombieSaveGame.Instance.Diamonds - diamondsChange;
+                    ZombieSaveGame.InstancePrizes.PrizesDiamondsCollector += ZombieSaveGame.Instance.Diamonds - lastDiamonds;
                 }
                     
-        diamondsChange = ZombieSaveGame.Instance.Diamonds;
+        lastDiamonds = ZombieSaveGame.Instance.Diamonds;
     }
     
     //=======Tutorial===========================

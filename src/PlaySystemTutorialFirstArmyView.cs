@@ -32,9 +32,9 @@ public class PlaySystemTutorialFirstArmyView : PlaySystemTutorialFirstArmyViewVi
                 // The original sorting layer of the first sprite is kept, and CompleteTutorial
                 // puts it back on every child sprite.
                 sortingLayerName = spriteRenderer[0].sortingLayerName;
-                foreach (SpriteRenderer spriteRenderer1 in enemyView.GetComponent<Collider2D>().gameObject.GetComponentsInChildren<SpriteRenderer>())
+                foreach (SpriteRenderer childRenderer in enemyView.GetComponent<Collider2D>().gameObject.GetComponentsInChildren<SpriteRenderer>())
                 {
-                    spriteRenderer1.sortingLayerName = "ArmyTutorial";
+                    childRenderer.sortingLayerName = "ArmyTutorial";
                 }
             }
         });

@@ -136,7 +136,7 @@ public override void Bind()
         });
     this.BindViewTrigger2DWith<BossView>(
     CollisionEventType.Enter,
-        enemyView =>
+        bossView =>
         {
             animator.SetTrigger("Fire");
             ExecuteRPGFire();

@@ -10,7 +10,7 @@ using UniRx;
 public class SoliderFlyGunView : SoliderFlyGunViewViewBase
 {
 public Animator animator;
-private bool shouldNumberEnemy;
+private bool hasEnemies;
 private bool shouldFire = true;
 /// <summary>
 /// Must match the bullet prefab name used by InstantiateView.
@@ -105,12 +105,12 @@ private void EnemyLaneOneChanged(List<EnemyView> enemy)
     // An empty lane stops firing until the list changes again.
     if(lEnemy.Count > 0)
     {
-        shouldNumberEnemy = true;
+        hasEnemies = true;
         Fire();
     }
     else
     {
-        shouldNumberEnemy = false;
+        hasEnemies = false;
     }
 
 } 
@@ -121,12 +121,12 @@ private void EnemyLaneTwoChanged(List<EnemyView> enemy)
 
     if(lEnemy.Count > 0)
     {
-        shouldNumberEnemy = true;
+        hasEnemies = true;
         Fire();
     }
     else
     {
-        shouldNumberEnemy = false;
+        hasEnemies = false;
     }
 
 } 
@@ -137,18 +137,18 @@ private void EnemyLaneThreeChanged(List<EnemyView> enemy)
 
     if(lEnemy.Count > 0)
     {
-        shouldNumberEnemy = true;
+        hasEnemies = true;
         Fire();
     }
     else
     {
-        shouldNumberEnemy = false;
+        hasEnemies = false;
     }
 
 } 
 private void Fire()
 {
-    if(shouldFire && shouldNumberEnemy)
+    if(shouldFire && hasEnemies)
     {
         animator.SetTrigger("Fire");
         ExecutecmdFire();
@@ -188,7 +188,7 @@ public override void Start()
     gameObject.SendMessage(SoliderFlyGun.NumberLane);
     if(lEnemy.Count > 0)
     {
-        shouldNumberEnemy = true;
+        hasEnemies = true;
         Fire();
     }
     
