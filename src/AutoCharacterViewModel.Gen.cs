@@ -18,7 +18,7 @@ using UnityEngine;
 		protected CommandWithSenderAndArgument<AutoCharacterViewModel, bool> _cmdReload;
 		protected CommandWithSenderAndArgument<AutoCharacterViewModel, bool> _cmdFireRate;
 	
-		public AutoCharacterViewModelBase(AutoCharacterControllerBase controller, bool initialize = true) : base((Controller)controller, initialize) {}
+		public AutoCharacterViewModelBase(AutoCharacterControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public AutoCharacterViewModelBase() : base() {}
 		
 		public override void Bind()

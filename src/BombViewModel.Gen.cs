@@ -13,7 +13,7 @@ using UnityEngine;
 		protected CommandWithSenderAndArgument<BombViewModel, float> _cmdTimeActive;
 		protected CommandWithSenderAndArgument<BombViewModel, float> _cmdTimeStun;
 	
-		public BombViewModelBase(BombControllerBase controller, bool initialize = true) : base((DamageSkillsControllerBase)controller, initialize) {}
+		public BombViewModelBase(BombControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public BombViewModelBase() : base() {}
 		
 		public override void Bind()

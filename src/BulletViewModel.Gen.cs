@@ -10,7 +10,7 @@ using UnityEngine;
 		protected CommandWithSenderAndArgument<BulletViewModel, float> _UpdateHealth;
 		protected CommandWithSenderAndArgument<BulletViewModel, float> _UpdateDamage;
 	
-		public BulletViewModelBase(BulletControllerBase controller, bool initialize = true) : base((DamageadbleControllerBase)controller, initialize) {}
+		public BulletViewModelBase(BulletControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public BulletViewModelBase() : base() {}
 		
 		public override void Bind()

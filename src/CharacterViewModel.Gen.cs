@@ -26,7 +26,7 @@ using System.Linq;
 		protected CommandWithSender<CharacterViewModel> _Fire;
 		protected CommandWithSender<CharacterViewModel> _Reload;
 	
-		public CharacterViewModelBase(CharacterControllerBase controller, bool initialize = true) : base((Controller)controller, initialize) {}
+		public CharacterViewModelBase(CharacterControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public CharacterViewModelBase() : base() {}
 		
 		public override void Bind()

@@ -14,7 +14,7 @@ using System;
 		protected CommandWithSenderAndArgument<DamageSkillsViewModel, float> _UpdateAOE;
 		protected CommandWithSender<DamageSkillsViewModel> _Command;
 	
-		public DamageSkillsViewModelBase(DamageSkillsControllerBase controller, bool initialize = true) : base((Controller)controller, initialize) {}
+		public DamageSkillsViewModelBase(DamageSkillsControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public DamageSkillsViewModelBase() : base() {}
 		
 		public override void Bind()

@@ -11,7 +11,7 @@ using UnityEngine;
 		public P<float> _DamageProperty;
 		protected CommandWithSenderAndArgument<DamageadbleViewModel, float> _ApplyDamage;
 	
-		public DamageadbleViewModelBase(DamageadbleControllerBase controller, bool initialize = true) : base((Controller)controller, initialize) {}
+		public DamageadbleViewModelBase(DamageadbleControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public DamageadbleViewModelBase() : base() {}
 		
 		public override void Bind()

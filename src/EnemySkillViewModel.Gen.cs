@@ -14,7 +14,7 @@ using UnityEngine;
 		protected CommandWithSender<EnemySkillViewModel> _ActiveSkill;
 		protected CommandWithSender<EnemySkillViewModel> _Command;
 	
-		public EnemySkillViewModelBase(EnemySkillControllerBase controller, bool initialize = true) : base((Controller)controller, initialize) {}
+		public EnemySkillViewModelBase(EnemySkillControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public EnemySkillViewModelBase() : base() {}
 		
 		public override void Bind()

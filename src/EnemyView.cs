@@ -133,7 +133,7 @@ public class EnemyView : EnemyViewViewBase
         {
             if (ZombieSaveGame.InstanceUpgrade.Sprint == 1)
             {
-                _Speed += _Speed * (float)(ZombieGameConfig.Instance.ValueSprintUpgrade) / 100;
+                _Speed += _Speed * ZombieGameConfig.Instance.ValueSprintUpgrade / 100;
             }
             if (ZombieSaveGame.InstanceUpgrade.Vanguard == 1)
             {

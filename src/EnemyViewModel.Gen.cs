@@ -44,7 +44,7 @@ using System.Linq;
 		protected CommandWithSender<EnemyViewModel> _cmdAttackTower;
 		protected CommandWithSender<EnemyViewModel> _cmdAttackSoldierFly;
 	
-		public EnemyViewModelBase(EnemyControllerBase controller, bool initialize = true) : base((DamageadbleControllerBase)controller, initialize) {}
+		public EnemyViewModelBase(EnemyControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public EnemyViewModelBase() : base() {}
 		
 		public override void Bind()

@@ -25,7 +25,7 @@ using UnityEngine;
 		protected CommandWithSenderAndArgument<GunViewModel, float> _UpdateTImeReload;
 		protected CommandWithSenderAndArgument<GunViewModel, int> _UpdateBulletsRemaining;
 	
-		public GunViewModelBase(GunControllerBase controller, bool initialize = true) : base((Controller)controller, initialize) {}
+		public GunViewModelBase(GunControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public GunViewModelBase() : base() {}
 		
 		public override void Bind()

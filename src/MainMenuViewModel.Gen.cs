@@ -10,7 +10,7 @@ using UnityEngine;
 		protected CommandWithSenderAndArgument<MainMenuViewModel, string> _GoToPlayScene;
 		protected CommandWithSender<MainMenuViewModel> _Test;
 	
-		public MainMenuViewModelBase(MainMenuControllerBase controller, bool initialize = true) : base((Controller)controller, initialize) {}
+		public MainMenuViewModelBase(MainMenuControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public MainMenuViewModelBase() : base() {}
 		
 		public override void Bind()

@@ -9,7 +9,7 @@ using UnityEngine;
 		protected CommandWithSender<PlaySystemGameViewModel> _BackToMenu;
 		protected CommandWithSender<PlaySystemGameViewModel> _RestartScene;
 	
-		public PlaySystemGameViewModelBase(PlaySystemGameControllerBase controller, bool initialize = true) : base((Controller)controller, initialize) {}
+		public PlaySystemGameViewModelBase(PlaySystemGameControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public PlaySystemGameViewModelBase() : base() {}
 		
 		public override void Bind()

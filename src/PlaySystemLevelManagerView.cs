@@ -127,7 +127,7 @@ public class PlaySystemLevelManagerView : PlaySystemLevelManagerViewViewBase
         base.Start();
         ZombieExtentionSingleton.Instance.MoneyForBuySoldier = 1000;
         ExecuteStartLevel();
-        diamondsRange = (int)PlayerPrefs.GetInt("LevelRange" + _Level.ToString(), 0);
+        diamondsRange = PlayerPrefs.GetInt("LevelRange" + _Level.ToString(), 0);
         // Health is captured at level start as the full-health baseline for the diamond rating.
         healthPlayer = PlaySystemLevelManager.ParentPlayer.Health;
         Observable.Interval(TimeSpan.FromMilliseconds(1000f)).Subscribe(l =>

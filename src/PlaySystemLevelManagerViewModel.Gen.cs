@@ -15,7 +15,7 @@ using UnityEngine;
 		protected CommandWithSender<PlaySystemLevelManagerViewModel> _PassLevel;
 		protected CommandWithSender<PlaySystemLevelManagerViewModel> _Command;
 	
-		public PlaySystemLevelManagerViewModelBase(PlaySystemLevelManagerControllerBase controller, bool initialize = true) : base((Controller)controller, initialize) {}
+		public PlaySystemLevelManagerViewModelBase(PlaySystemLevelManagerControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public PlaySystemLevelManagerViewModelBase() : base() {}
 		
 		public override void Bind()

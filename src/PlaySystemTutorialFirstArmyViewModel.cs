@@ -5,6 +5,6 @@ using UnityEngine;
 /// </summary>
 public class PlaySystemTutorialFirstArmyViewModel : ViewModel
 {
-    public PlaySystemTutorialFirstArmyViewModel(PlaySystemTutorialFirstArmyControllerBase controller, bool initialize = true) : base((Controller)controller, initialize) {}
+    public PlaySystemTutorialFirstArmyViewModel(PlaySystemTutorialFirstArmyControllerBase controller, bool initialize = true) : base(controller, initialize) {}
     public PlaySystemTutorialFirstArmyViewModel() : base() {}
 }

@@ -17,7 +17,7 @@ public class PlayerView : PlayerViewViewBase
         {
             // The upgrade sets health to the given percentage of base health, so the config value
             // should be above 100 for the upgrade to increase health.
-            ExecutecmdUpdateHealth((int)((float)Player.Health * ZombieGameConfig.Instance.ValueIncreaseBaseHPChangeUpgrade / 100.0f));
+            ExecutecmdUpdateHealth((int)(Player.Health * ZombieGameConfig.Instance.ValueIncreaseBaseHPChangeUpgrade / 100.0f));
         }
     }
 

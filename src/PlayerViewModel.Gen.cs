@@ -18,7 +18,7 @@ using UnityEngine;
 		protected CommandWithSender<PlayerViewModel> _NotPassLevel;
 		protected CommandWithSenderAndArgument<PlayerViewModel, int> _cmdUpdateHealth;
 	
-		public PlayerViewModelBase(PlayerControllerBase controller, bool initialize = true) : base((DamageadbleControllerBase)controller, initialize) {}
+		public PlayerViewModelBase(PlayerControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public PlayerViewModelBase() : base() {}
 		
 		public override void Bind()

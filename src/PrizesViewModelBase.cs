@@ -43,7 +43,7 @@ public class PrizesViewModelBase : ViewModel
     protected CommandWithSender<PrizesViewModel> _cmdTrueFriend;
     protected CommandWithSender<PrizesViewModel> _cmdDestroyer;
 
-    public PrizesViewModelBase(PrizesControllerBase controller, bool initialize = true) : base((Controller)controller, initialize) {}
+    public PrizesViewModelBase(PrizesControllerBase controller, bool initialize = true) : base(controller, initialize) {}
     public PrizesViewModelBase() : base() {}
 
     public override void Bind()

@@ -11,7 +11,7 @@ using UnityEngine;
 		public P<float> _DamageProperty;
 		protected CommandWithSenderAndArgument<RPGBulletViewModel, float> _UpdateDamage;
 	
-		public RPGBulletViewModelBase(RPGBulletControllerBase controller, bool initialize = true) : base((Controller)controller, initialize) {}
+		public RPGBulletViewModelBase(RPGBulletControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public RPGBulletViewModelBase() : base() {}
 		
 		public override void Bind()

@@ -10,7 +10,7 @@ using UnityEngine;
 		public ModelCollection<RPGBulletViewModel> _RPGBulletsProperty;
 		protected CommandWithSender<RPGGunViewModel> _RPGFire;
 	
-		public RPGGunViewModelBase(RPGGunControllerBase controller, bool initialize = true) : base((GunControllerBase)controller, initialize) {}
+		public RPGGunViewModelBase(RPGGunControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public RPGGunViewModelBase() : base() {}
 		
 		public override void Bind()

@@ -11,7 +11,7 @@ using UnityEngine;
 		protected CommandWithSender<RocketViewModel> _Double;
 		protected CommandWithSender<RocketViewModel> _Command;
 	
-		public RocketViewModelBase(RocketControllerBase controller, bool initialize = true) : base((DamageSkillsControllerBase)controller, initialize) {}
+		public RocketViewModelBase(RocketControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public RocketViewModelBase() : base() {}
 		
 		public override void Bind()

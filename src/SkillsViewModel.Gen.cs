@@ -11,7 +11,7 @@ using UnityEngine;
 		protected CommandWithSenderAndArgument<SkillsViewModel, float> _UpdateCooldown;
 		protected CommandWithSender<SkillsViewModel> _Command;
 	
-		public SkillsViewModelBase(SkillsControllerBase controller, bool initialize = true) : base((Controller)controller, initialize) {}
+		public SkillsViewModelBase(SkillsControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public SkillsViewModelBase() : base() {}
 		
 		public override void Bind()

@@ -19,7 +19,7 @@ using UnityEngine;
 		protected CommandWithSender<SpawnWaveViewModel> _PauseCreateEnemy;
 		protected CommandWithSender<SpawnWaveViewModel> _ResumeCreateEnemy;
 	
-		public SpawnWaveViewModelBase(SpawnWaveControllerBase controller, bool initialize = true) : base((Controller)controller, initialize) {}
+		public SpawnWaveViewModelBase(SpawnWaveControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public SpawnWaveViewModelBase() : base() {}
 		
 		public override void Bind()

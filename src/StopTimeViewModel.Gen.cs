@@ -9,7 +9,7 @@ using UnityEngine;
 		public P<float> _TimeDurationProperty;
 		protected CommandWithSender<StopTimeViewModel> _Command;
 	
-		public StopTimeViewModelBase(StopTimeControllerBase controller, bool initialize = true) : base((Controller)controller, initialize) {}
+		public StopTimeViewModelBase(StopTimeControllerBase controller, bool initialize = true) : base(controller, initialize) {}
 		public StopTimeViewModelBase() : base() {}
 		
 		public override void Bind()

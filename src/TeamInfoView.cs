@@ -967,7 +967,7 @@ public class TeamInfoView : TeamInfoViewViewBase
 		});
 		// After the loop, priceDamage holds the entry for the last level below the current one. It
 		// is unchanged at level 0.
-		for (int i = 0; i < (int)ZombieSaveGame.InstanceTeamInfo.RedDamage; ++i)
+		for (int i = 0; i < ZombieSaveGame.InstanceTeamInfo.RedDamage; ++i)
 		{
 			priceDamage = PriceRedDamage[i];
 		}

@@ -15,7 +15,7 @@ public class ZombieTuttorialSkill : MonoBehaviour
 			}
 			// The timer is tied to this object, so destroying it before TimeToShowTut cancels the
 			// tutorial.
-			Observable.Timer(TimeSpan.FromSeconds((double)this.TimeToShowTut)).Subscribe(delegate(long _)
+			Observable.Timer(TimeSpan.FromSeconds(this.TimeToShowTut)).Subscribe(delegate(long _)
 			{
 				this.ColliderButtonPause.enabled = false;
 				this.Background.SetActive(true);
