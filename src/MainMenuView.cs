@@ -434,8 +434,7 @@ public class MainMenuView : MainMenuViewViewBase
             .Subscribe(_ =>
                 {
                     coundownTime--;
-                    var q = TimeSpan.FromSeconds(coundownTime);
-                    LabelCoundownDailyGiftTime.text = q.ToString();
+                    LabelCoundownDailyGiftTime.text = TimeSpan.FromSeconds(coundownTime).ToString();
                 });
         dispose.DisposeWith(gameObject); 
         // This fires one second after the interval should reach zero, so the last tick can show
@@ -482,8 +481,7 @@ public class MainMenuView : MainMenuViewViewBase
             .Subscribe(_ =>
                 {
                     coundownTime--;
-                    var q = TimeSpan.FromSeconds(coundownTime);
-                    LableCoundownDailyGiftDay.text = q.ToString();
+                    LableCoundownDailyGiftDay.text = TimeSpan.FromSeconds(coundownTime).ToString();
                 }
                         );
         dispose.DisposeWith(gameObject); 

@@ -100,8 +100,7 @@ public override void BulletsRemainingChanged(int value)
 }
 public override ViewBase CreateRPGBulletsView(RPGBulletViewModel item)
 {
-    var randomPrefab = "RPGBullet";
-    var view = InstantiateView(randomPrefab, item,Vector3.zero, this.transform.rotation);
+    var view = InstantiateView("RPGBullet", item,Vector3.zero, this.transform.rotation);
     AudioController.Play("MissileLaunch");
     view.InitializeData(view.ViewModelObject);    
     // The bullet is reset to the gun's local origin after instantiation.

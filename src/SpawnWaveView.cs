@@ -39,9 +39,8 @@ public class SpawnWaveView : SpawnWaveViewViewBase
         // A new unseeded Random per call is seeded from the clock, so enemies spawned within the
         // same tick can pick the same start point.
         System.Random random = new System.Random();
-        String viewName = _ZombieName;
 
-        ViewBase _enemy = InstantiateView(viewName, item);
+        ViewBase _enemy = InstantiateView(_ZombieName, item);
 
         _enemy.gameObject.OnDestroyObservable()
             .Subscribe(_ =>

@@ -15,10 +15,10 @@ public class TombStoneController : TombStoneControllerBase
 	/// </summary>
 	public override void InitializeTombStone(TombStoneViewModel tombStone)
 	{
-        var disposable0 = Observable.Timer(TimeSpan.FromMilliseconds(500f))
+        Observable.Timer(TimeSpan.FromMilliseconds(500f))
            .Subscribe(x =>
            {
-               var disposable1 = Observable.Interval(TimeSpan.FromMilliseconds(tombStone.Cooldown))
+               Observable.Interval(TimeSpan.FromMilliseconds(tombStone.Cooldown))
                    .Subscribe(l =>
                    {
                        tombStone.ShouldCreateEnemy = true;
@@ -36,7 +36,7 @@ public class TombStoneController : TombStoneControllerBase
         // instead of spawning it all at once. A count of zero or less spawns nothing.
         for (int i = 0; i < tombStone.NumbersEnemy; i++)
         {
-            var disposable = Observable.Timer(TimeSpan.FromMilliseconds(UnityEngine.Random.Range(100, 1000)))
+            Observable.Timer(TimeSpan.FromMilliseconds(UnityEngine.Random.Range(100, 1000)))
                 .Subscribe(x =>
                 {
                     tombStone.Enemy.Add(EnemyController.CreateEnemy());                    
