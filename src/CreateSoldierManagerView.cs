@@ -73,7 +73,7 @@ public class CreateSoldierManagerView : CreateSoldierManagerViewViewBase
     /// executing the spawn command, and the Create*View methods read it. Keep that write before the
     /// spawn call, or a soldier appears at whatever lane spawned last.
     /// </summary>
-    private Vector3 positionSpawn = new Vector3(0, 0, 0);
+    private Vector3 positionSpawn = Vector3.zero;
 
     public override void Start()
     {

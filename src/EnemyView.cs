@@ -61,14 +61,14 @@ public class EnemyView : EnemyViewViewBase
         // another 0.2 s.
         foreach (var spriteRenderer in GetComponentsInChildren<SpriteRenderer>())
         {
-            spriteRenderer.DOColor(new Color(1, 0, 0, 1), 0.2f).OnComplete(DefaulValueColor);
+            spriteRenderer.DOColor(Color.red, 0.2f).OnComplete(DefaulValueColor);
         }
     }
     void DefaulValueColor()
     {
         foreach (var spriteRenderer in GetComponentsInChildren<SpriteRenderer>())
         {
-            spriteRenderer.DOColor(new Color(1, 1, 1, 1), 0.2f);
+            spriteRenderer.DOColor(Color.white, 0.2f);
         }
     }
 

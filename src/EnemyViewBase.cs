@@ -119,7 +119,7 @@ public abstract class EnemyViewBase : DamageadbleViewBase {
     }
     
     /// <summary>
-    /// Sends the stop command with a float argument; the shown code does not constrain its range.
+    /// Sends the stop command with a float argument; this view does not constrain its range.
     /// </summary>
     public virtual void ExecuteStop(float arg) {
         this.ExecuteCommand<float>(this.Enemy.Stop, arg);
